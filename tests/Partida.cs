@@ -22,11 +22,13 @@ public sealed class Partida : IDisposable
 		return Hacer(comandos);
 	}
 
+	// Runs the commands; returns what was printed since the last call.
 	public string Hacer(params string[] comandos)
 	{
-		int desde = salida.GetStringBuilder().Length;
 		foreach (var c in comandos) juego.Ejecutar(c);
-		return salida.ToString().Substring(desde);
+		var texto = salida.ToString().Replace("\r", "");
+		salida.GetStringBuilder().Clear();
+		return texto;
 	}
 
 	public static T De<T>(string objeto) => GameObject.Find(objeto).GetComponent<T>();

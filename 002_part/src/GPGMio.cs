@@ -64,7 +64,7 @@ public static string LeaderSurvival = "YOUR_LEADERBOARD_ID_SURVIVAL";
 
 // Use this for initialization
 	void Start () {
-
+		GPGSignIn ();
 	}
 	
 	// Update is called once per frame
@@ -214,22 +214,22 @@ public static string LeaderSurvival = "YOUR_LEADERBOARD_ID_SURVIVAL";
 				}
 			});
 		} else if (pantalla == "Aterrizaje") {
-			// Only the highest tier whose threshold is passed gets reported on a call, so a count
+			// Only the highest tier whose threshold is reached gets reported on a call, so a count
 			// of 60 reports only the fifty tier. The lower tiers are not reported from that call.
-			// All comparisons are strict, so a stored count of exactly 50 lands in the ten tier
-			// and a count of 1 reports nothing.
-			if (PlayerPrefs.GetInt ("AterrizajesOK", 0) > 50) {
-			// The id reported here stays the same whatever the exact count above 50 is.
+			// Each tier counts from its own number, so a stored count of exactly 50 reports the
+			// fifty tier and a count of 1 the first one.
+			if (PlayerPrefs.GetInt ("AterrizajesOK", 0) >= 50) {
+			// The id reported here stays the same whatever the exact count from 50 on is.
 			Social.ReportProgress (LogroAterrizaje50, 100f, (bool success) => {
 					if (success) { // reporte satisfactorio
 					}
 				});
-			} else if (PlayerPrefs.GetInt ("AterrizajesOK", 0) > 10) {
+			} else if (PlayerPrefs.GetInt ("AterrizajesOK", 0) >= 10) {
 				Social.ReportProgress (LogroAterrizaje10, 100f, (bool success) => {
 					if (success) { // reporte satisfactorio
 					}
 				});
-			} else if (PlayerPrefs.GetInt ("AterrizajesOK", 0) > 1) {
+			} else if (PlayerPrefs.GetInt ("AterrizajesOK", 0) >= 1) {
 				Social.ReportProgress (LogroAterrizaje1, 100f, (bool success) => {
 					if (success) { // reporte satisfactorio
 					}
