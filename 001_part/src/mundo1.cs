@@ -215,7 +215,7 @@ public class mundo1 : MonoBehaviour
 			GPGMio.GPGLogro("m1p10");
 
 		// Reported on every Start without any condition.
-		GPGMio.GPGLogro("AterrizajeOK");
+		GPGMio.GPGLogro("Aterrizaje");
 	}
 	
 	// Update is called once per frame

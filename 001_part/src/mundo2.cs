@@ -259,7 +259,7 @@ public class mundo2 : MonoBehaviour
         }
 
         // This call has no condition and is made on every frame while this screen is active.
-        GPGMio.GPGLogro("AterrizajeOK");
+        GPGMio.GPGLogro("Aterrizaje");
     }
 
     /// <summary>
@@ -305,8 +305,6 @@ public class mundo2 : MonoBehaviour
             GUI.Box(
                 new Rect(this.x1, this.y1 + this.h1 - this.w1 / 5, this.w1 / 5, this.w1 / 5), string.Empty, this.styleEstrellaAmarilla
             );
-            // The middle star is offset from half the button width by a fraction of the width.
-            // That fraction is different for each level in this file.
             GUI.Box(
                 new Rect(this.x1 + (this.w1 / 2 - this.w1 / 10), this.y1 + this.h1 - this.w1 / 5, this.w1 / 5, this.w1 / 5), string.Empty, this.styleEstrellaGris
             );
@@ -391,7 +389,7 @@ public class mundo2 : MonoBehaviour
                 new Rect(this.x2, this.y2 + this.h2 - this.w2 / 5, this.w2 / 5, this.w2 / 5), string.Empty, this.styleEstrellaAmarilla
             );
             GUI.Box(
-                new Rect(this.x2 + (this.w2 / 2 - this.w2 / 20), this.y2 + this.h2 - this.w2 / 5, this.w2 / 5, this.w2 / 5), string.Empty, this.styleEstrellaGris
+                new Rect(this.x2 + (this.w2 / 2 - this.w2 / 10), this.y2 + this.h2 - this.w2 / 5, this.w2 / 5, this.w2 / 5), string.Empty, this.styleEstrellaGris
             );
             GUI.Box(new Rect(this.x2 + this.w2 - this.w2 / 5, this.y2 + this.h2 - this.w2 / 5, this.w2 / 5, this.w2 / 5), string.Empty, this.styleEstrellaGris);
         }
@@ -403,7 +401,7 @@ public class mundo2 : MonoBehaviour
                     new Rect(this.x2, this.y2 + this.h2 - this.w2 / 5, this.w2 / 5, this.w2 / 5), string.Empty, this.styleEstrellaAmarilla
                 );
                 GUI.Box(
-                    new Rect(this.x2 + (this.w2 / 2 - this.w2 / 20), this.y2 + this.h2 - this.w2 / 5, this.w2 / 5, this.w2 / 5), string.Empty, this.styleEstrellaAmarilla
+                    new Rect(this.x2 + (this.w2 / 2 - this.w2 / 10), this.y2 + this.h2 - this.w2 / 5, this.w2 / 5, this.w2 / 5), string.Empty, this.styleEstrellaAmarilla
                 );
                 GUI.Box(new Rect(this.x2 + this.w2 - this.w2 / 5, this.y2 + this.h2 - this.w2 / 5, this.w2 / 5, this.w2 / 5), string.Empty, this.styleEstrellaGris);
             }
@@ -415,7 +413,7 @@ public class mundo2 : MonoBehaviour
                         new Rect(this.x2, this.y2 + this.h2 - this.w2 / 5, this.w2 / 5, this.w2 / 5), string.Empty, this.styleEstrellaAmarilla
                     );
                     GUI.Box(
-                        new Rect(this.x2 + (this.w2 / 2 - this.w2 / 20), this.y2 + this.h2 - this.w2 / 5, this.w2 / 5, this.w2 / 5), string.Empty, this.styleEstrellaAmarilla
+                        new Rect(this.x2 + (this.w2 / 2 - this.w2 / 10), this.y2 + this.h2 - this.w2 / 5, this.w2 / 5, this.w2 / 5), string.Empty, this.styleEstrellaAmarilla
                     );
                     GUI.Box(
                         new Rect(this.x2 + this.w2 - this.w2 / 5, this.y2 + this.h2 - this.w2 / 5, this.w2 / 5, this.w2 / 5), string.Empty, this.styleEstrellaAmarilla
@@ -427,7 +425,7 @@ public class mundo2 : MonoBehaviour
                         new Rect(this.x2, this.y2 + this.h2 - this.w2 / 5, this.w2 / 5, this.w2 / 5), string.Empty, this.styleEstrellaGris
                     );
                     GUI.Box(
-                        new Rect(this.x2 + (this.w2 / 2 - this.w2 / 20), this.y2 + this.h2 - this.w2 / 5, this.w2 / 5, this.w2 / 5), string.Empty, this.styleEstrellaGris
+                        new Rect(this.x2 + (this.w2 / 2 - this.w2 / 10), this.y2 + this.h2 - this.w2 / 5, this.w2 / 5, this.w2 / 5), string.Empty, this.styleEstrellaGris
                     );
                     GUI.Box(new Rect(this.x2 + this.w2 - this.w2 / 5, this.y2 + this.h2 - this.w2 / 5, this.w2 / 5, this.w2 / 5), string.Empty, this.styleEstrellaGris);
                 }
@@ -464,7 +462,7 @@ public class mundo2 : MonoBehaviour
                 new Rect(this.x3, this.y3 + this.h3 - this.w3 / 5, this.w3 / 5, this.w3 / 5), string.Empty, this.styleEstrellaAmarilla
             );
             GUI.Box(
-                new Rect(this.x3 + (this.w3 / 2 - this.w3 / 30), this.y3 + this.h3 - this.w3 / 5, this.w3 / 5, this.w3 / 5), string.Empty, this.styleEstrellaGris
+                new Rect(this.x3 + (this.w3 / 2 - this.w3 / 10), this.y3 + this.h3 - this.w3 / 5, this.w3 / 5, this.w3 / 5), string.Empty, this.styleEstrellaGris
             );
             GUI.Box(new Rect(this.x3 + this.w3 - this.w3 / 5, this.y3 + this.h3 - this.w3 / 5, this.w3 / 5, this.w3 / 5), string.Empty, this.styleEstrellaGris);
         }
@@ -476,7 +474,7 @@ public class mundo2 : MonoBehaviour
                     new Rect(this.x3, this.y3 + this.h3 - this.w3 / 5, this.w3 / 5, this.w3 / 5), string.Empty, this.styleEstrellaAmarilla
                 );
                 GUI.Box(
-                    new Rect(this.x3 + (this.w3 / 2 - this.w3 / 30), this.y3 + this.h3 - this.w3 / 5, this.w3 / 5, this.w3 / 5), string.Empty, this.styleEstrellaAmarilla
+                    new Rect(this.x3 + (this.w3 / 2 - this.w3 / 10), this.y3 + this.h3 - this.w3 / 5, this.w3 / 5, this.w3 / 5), string.Empty, this.styleEstrellaAmarilla
                 );
                 GUI.Box(new Rect(this.x3 + this.w3 - this.w3 / 5, this.y3 + this.h3 - this.w3 / 5, this.w3 / 5, this.w3 / 5), string.Empty, this.styleEstrellaGris);
             }
@@ -488,7 +486,7 @@ public class mundo2 : MonoBehaviour
                         new Rect(this.x3, this.y3 + this.h3 - this.w3 / 5, this.w3 / 5, this.w3 / 5), string.Empty, this.styleEstrellaAmarilla
                     );
                     GUI.Box(
-                        new Rect(this.x3 + (this.w3 / 2 - this.w3 / 30), this.y3 + this.h3 - this.w3 / 5, this.w3 / 5, this.w3 / 5), string.Empty, this.styleEstrellaAmarilla
+                        new Rect(this.x3 + (this.w3 / 2 - this.w3 / 10), this.y3 + this.h3 - this.w3 / 5, this.w3 / 5, this.w3 / 5), string.Empty, this.styleEstrellaAmarilla
                     );
                     GUI.Box(
                         new Rect(this.x3 + this.w3 - this.w3 / 5, this.y3 + this.h3 - this.w3 / 5, this.w3 / 5, this.w3 / 5), string.Empty, this.styleEstrellaAmarilla
@@ -500,7 +498,7 @@ public class mundo2 : MonoBehaviour
                         new Rect(this.x3, this.y3 + this.h3 - this.w3 / 5, this.w3 / 5, this.w3 / 5), string.Empty, this.styleEstrellaGris
                     );
                     GUI.Box(
-                        new Rect(this.x3 + (this.w3 / 2 - this.w3 / 30), this.y3 + this.h3 - this.w3 / 5, this.w3 / 5, this.w3 / 5), string.Empty, this.styleEstrellaGris
+                        new Rect(this.x3 + (this.w3 / 2 - this.w3 / 10), this.y3 + this.h3 - this.w3 / 5, this.w3 / 5, this.w3 / 5), string.Empty, this.styleEstrellaGris
                     );
                     GUI.Box(new Rect(this.x3 + this.w3 - this.w3 / 5, this.y3 + this.h3 - this.w3 / 5, this.w3 / 5, this.w3 / 5), string.Empty, this.styleEstrellaGris);
                 }
@@ -537,7 +535,7 @@ public class mundo2 : MonoBehaviour
                 new Rect(this.x4, this.y4 + this.h4 - this.w4 / 5, this.w4 / 5, this.w4 / 5), string.Empty, this.styleEstrellaAmarilla
             );
             GUI.Box(
-                new Rect(this.x4 + (this.w4 / 2 - this.w4 / 40), this.y4 + this.h4 - this.w4 / 5, this.w4 / 5, this.w4 / 5), string.Empty, this.styleEstrellaGris
+                new Rect(this.x4 + (this.w4 / 2 - this.w4 / 10), this.y4 + this.h4 - this.w4 / 5, this.w4 / 5, this.w4 / 5), string.Empty, this.styleEstrellaGris
             );
             GUI.Box(new Rect(this.x4 + this.w4 - this.w4 / 5, this.y4 + this.h4 - this.w4 / 5, this.w4 / 5, this.w4 / 5), string.Empty, this.styleEstrellaGris);
         }
@@ -549,7 +547,7 @@ public class mundo2 : MonoBehaviour
                     new Rect(this.x4, this.y4 + this.h4 - this.w4 / 5, this.w4 / 5, this.w4 / 5), string.Empty, this.styleEstrellaAmarilla
                 );
                 GUI.Box(
-                    new Rect(this.x4 + (this.w4 / 2 - this.w4 / 40), this.y4 + this.h4 - this.w4 / 5, this.w4 / 5, this.w4 / 5), string.Empty, this.styleEstrellaAmarilla
+                    new Rect(this.x4 + (this.w4 / 2 - this.w4 / 10), this.y4 + this.h4 - this.w4 / 5, this.w4 / 5, this.w4 / 5), string.Empty, this.styleEstrellaAmarilla
                 );
                 GUI.Box(new Rect(this.x4 + this.w4 - this.w4 / 5, this.y4 + this.h4 - this.w4 / 5, this.w4 / 5, this.w4 / 5), string.Empty, this.styleEstrellaGris);
             }
@@ -561,7 +559,7 @@ public class mundo2 : MonoBehaviour
                         new Rect(this.x4, this.y4 + this.h4 - this.w4 / 5, this.w4 / 5, this.w4 / 5), string.Empty, this.styleEstrellaAmarilla
                     );
                     GUI.Box(
-                        new Rect(this.x4 + (this.w4 / 2 - this.w4 / 40), this.y4 + this.h4 - this.w4 / 5, this.w4 / 5, this.w4 / 5), string.Empty, this.styleEstrellaAmarilla
+                        new Rect(this.x4 + (this.w4 / 2 - this.w4 / 10), this.y4 + this.h4 - this.w4 / 5, this.w4 / 5, this.w4 / 5), string.Empty, this.styleEstrellaAmarilla
                     );
                     GUI.Box(
                         new Rect(this.x4 + this.w4 - this.w4 / 5, this.y4 + this.h4 - this.w4 / 5, this.w4 / 5, this.w4 / 5), string.Empty, this.styleEstrellaAmarilla
@@ -573,7 +571,7 @@ public class mundo2 : MonoBehaviour
                         new Rect(this.x4, this.y4 + this.h4 - this.w4 / 5, this.w4 / 5, this.w4 / 5), string.Empty, this.styleEstrellaGris
                     );
                     GUI.Box(
-                        new Rect(this.x4 + (this.w4 / 2 - this.w4 / 40), this.y4 + this.h4 - this.w4 / 5, this.w4 / 5, this.w4 / 5), string.Empty, this.styleEstrellaGris
+                        new Rect(this.x4 + (this.w4 / 2 - this.w4 / 10), this.y4 + this.h4 - this.w4 / 5, this.w4 / 5, this.w4 / 5), string.Empty, this.styleEstrellaGris
                     );
                     GUI.Box(new Rect(this.x4 + this.w4 - this.w4 / 5, this.y4 + this.h4 - this.w4 / 5, this.w4 / 5, this.w4 / 5), string.Empty, this.styleEstrellaGris);
                 }
@@ -610,7 +608,7 @@ public class mundo2 : MonoBehaviour
                 new Rect(this.x5, this.y5 + this.h5 - this.w5 / 5, this.w5 / 5, this.w5 / 5), string.Empty, this.styleEstrellaAmarilla
             );
             GUI.Box(
-                new Rect(this.x5 + (this.w5 / 2 - this.w5 / 50), this.y5 + this.h5 - this.w5 / 5, this.w5 / 5, this.w5 / 5), string.Empty, this.styleEstrellaGris
+                new Rect(this.x5 + (this.w5 / 2 - this.w5 / 10), this.y5 + this.h5 - this.w5 / 5, this.w5 / 5, this.w5 / 5), string.Empty, this.styleEstrellaGris
             );
             GUI.Box(new Rect(this.x5 + this.w5 - this.w5 / 5, this.y5 + this.h5 - this.w5 / 5, this.w5 / 5, this.w5 / 5), string.Empty, this.styleEstrellaGris);
         }
@@ -622,7 +620,7 @@ public class mundo2 : MonoBehaviour
                     new Rect(this.x5, this.y5 + this.h5 - this.w5 / 5, this.w5 / 5, this.w5 / 5), string.Empty, this.styleEstrellaAmarilla
                 );
                 GUI.Box(
-                    new Rect(this.x5 + (this.w5 / 2 - this.w5 / 50), this.y5 + this.h5 - this.w5 / 5, this.w5 / 5, this.w5 / 5), string.Empty, this.styleEstrellaAmarilla
+                    new Rect(this.x5 + (this.w5 / 2 - this.w5 / 10), this.y5 + this.h5 - this.w5 / 5, this.w5 / 5, this.w5 / 5), string.Empty, this.styleEstrellaAmarilla
                 );
                 GUI.Box(new Rect(this.x5 + this.w5 - this.w5 / 5, this.y5 + this.h5 - this.w5 / 5, this.w5 / 5, this.w5 / 5), string.Empty, this.styleEstrellaGris);
             }
@@ -634,7 +632,7 @@ public class mundo2 : MonoBehaviour
                         new Rect(this.x5, this.y5 + this.h5 - this.w5 / 5, this.w5 / 5, this.w5 / 5), string.Empty, this.styleEstrellaAmarilla
                     );
                     GUI.Box(
-                        new Rect(this.x5 + (this.w5 / 2 - this.w5 / 50), this.y5 + this.h5 - this.w5 / 5, this.w5 / 5, this.w5 / 5), string.Empty, this.styleEstrellaAmarilla
+                        new Rect(this.x5 + (this.w5 / 2 - this.w5 / 10), this.y5 + this.h5 - this.w5 / 5, this.w5 / 5, this.w5 / 5), string.Empty, this.styleEstrellaAmarilla
                     );
                     GUI.Box(
                         new Rect(this.x5 + this.w5 - this.w5 / 5, this.y5 + this.h5 - this.w5 / 5, this.w5 / 5, this.w5 / 5), string.Empty, this.styleEstrellaAmarilla
@@ -646,7 +644,7 @@ public class mundo2 : MonoBehaviour
                         new Rect(this.x5, this.y5 + this.h5 - this.w5 / 5, this.w5 / 5, this.w5 / 5), string.Empty, this.styleEstrellaGris
                     );
                     GUI.Box(
-                        new Rect(this.x5 + (this.w5 / 2 - this.w5 / 50), this.y5 + this.h5 - this.w5 / 5, this.w5 / 5, this.w5 / 5), string.Empty, this.styleEstrellaGris
+                        new Rect(this.x5 + (this.w5 / 2 - this.w5 / 10), this.y5 + this.h5 - this.w5 / 5, this.w5 / 5, this.w5 / 5), string.Empty, this.styleEstrellaGris
                     );
                     GUI.Box(new Rect(this.x5 + this.w5 - this.w5 / 5, this.y5 + this.h5 - this.w5 / 5, this.w5 / 5, this.w5 / 5), string.Empty, this.styleEstrellaGris);
                 }
@@ -684,7 +682,7 @@ public class mundo2 : MonoBehaviour
                 new Rect(this.x6, this.y6 + this.h6 - this.w6 / 5, this.w6 / 5, this.w6 / 5), string.Empty, this.styleEstrellaAmarilla
             );
             GUI.Box(
-                new Rect(this.x6 + (this.w6 / 2 - this.w6 / 60), this.y6 + this.h6 - this.w6 / 5, this.w6 / 5, this.w6 / 5), string.Empty, this.styleEstrellaGris
+                new Rect(this.x6 + (this.w6 / 2 - this.w6 / 10), this.y6 + this.h6 - this.w6 / 5, this.w6 / 5, this.w6 / 5), string.Empty, this.styleEstrellaGris
             );
             GUI.Box(new Rect(this.x6 + this.w6 - this.w6 / 5, this.y6 + this.h6 - this.w6 / 5, this.w6 / 5, this.w6 / 5), string.Empty, this.styleEstrellaGris);
         }
@@ -696,7 +694,7 @@ public class mundo2 : MonoBehaviour
                     new Rect(this.x6, this.y6 + this.h6 - this.w6 / 5, this.w6 / 5, this.w6 / 5), string.Empty, this.styleEstrellaAmarilla
                 );
                 GUI.Box(
-                    new Rect(this.x6 + (this.w6 / 2 - this.w6 / 60), this.y6 + this.h6 - this.w6 / 5, this.w6 / 5, this.w6 / 5), string.Empty, this.styleEstrellaAmarilla
+                    new Rect(this.x6 + (this.w6 / 2 - this.w6 / 10), this.y6 + this.h6 - this.w6 / 5, this.w6 / 5, this.w6 / 5), string.Empty, this.styleEstrellaAmarilla
                 );
                 GUI.Box(new Rect(this.x6 + this.w6 - this.w6 / 5, this.y6 + this.h6 - this.w6 / 5, this.w6 / 5, this.w6 / 5), string.Empty, this.styleEstrellaGris);
             }
@@ -708,7 +706,7 @@ public class mundo2 : MonoBehaviour
                         new Rect(this.x6, this.y6 + this.h6 - this.w6 / 5, this.w6 / 5, this.w6 / 5), string.Empty, this.styleEstrellaAmarilla
                     );
                     GUI.Box(
-                        new Rect(this.x6 + (this.w6 / 2 - this.w6 / 60), this.y6 + this.h6 - this.w6 / 5, this.w6 / 5, this.w6 / 5), string.Empty, this.styleEstrellaAmarilla
+                        new Rect(this.x6 + (this.w6 / 2 - this.w6 / 10), this.y6 + this.h6 - this.w6 / 5, this.w6 / 5, this.w6 / 5), string.Empty, this.styleEstrellaAmarilla
                     );
                     GUI.Box(
                         new Rect(this.x6 + this.w6 - this.w6 / 5, this.y6 + this.h6 - this.w6 / 5, this.w6 / 5, this.w6 / 5), string.Empty, this.styleEstrellaAmarilla
@@ -720,7 +718,7 @@ public class mundo2 : MonoBehaviour
                         new Rect(this.x6, this.y6 + this.h6 - this.w6 / 5, this.w6 / 5, this.w6 / 5), string.Empty, this.styleEstrellaGris
                     );
                     GUI.Box(
-                        new Rect(this.x6 + (this.w6 / 2 - this.w6 / 60), this.y6 + this.h6 - this.w6 / 5, this.w6 / 5, this.w6 / 5), string.Empty, this.styleEstrellaGris
+                        new Rect(this.x6 + (this.w6 / 2 - this.w6 / 10), this.y6 + this.h6 - this.w6 / 5, this.w6 / 5, this.w6 / 5), string.Empty, this.styleEstrellaGris
                     );
                     GUI.Box(new Rect(this.x6 + this.w6 - this.w6 / 5, this.y6 + this.h6 - this.w6 / 5, this.w6 / 5, this.w6 / 5), string.Empty, this.styleEstrellaGris);
                 }
@@ -757,7 +755,7 @@ public class mundo2 : MonoBehaviour
                 new Rect(this.x7, this.y7 + this.h7 - this.w7 / 5, this.w7 / 5, this.w7 / 5), string.Empty, this.styleEstrellaAmarilla
             );
             GUI.Box(
-                new Rect(this.x7 + (this.w7 / 2 - this.w7 / 70), this.y7 + this.h7 - this.w7 / 5, this.w7 / 5, this.w7 / 5), string.Empty, this.styleEstrellaGris
+                new Rect(this.x7 + (this.w7 / 2 - this.w7 / 10), this.y7 + this.h7 - this.w7 / 5, this.w7 / 5, this.w7 / 5), string.Empty, this.styleEstrellaGris
             );
             GUI.Box(new Rect(this.x7 + this.w7 - this.w7 / 5, this.y7 + this.h7 - this.w7 / 5, this.w7 / 5, this.w7 / 5), string.Empty, this.styleEstrellaGris);
         }
@@ -769,7 +767,7 @@ public class mundo2 : MonoBehaviour
                     new Rect(this.x7, this.y7 + this.h7 - this.w7 / 5, this.w7 / 5, this.w7 / 5), string.Empty, this.styleEstrellaAmarilla
                 );
                 GUI.Box(
-                    new Rect(this.x7 + (this.w7 / 2 - this.w7 / 70), this.y7 + this.h7 - this.w7 / 5, this.w7 / 5, this.w7 / 5), string.Empty, this.styleEstrellaAmarilla
+                    new Rect(this.x7 + (this.w7 / 2 - this.w7 / 10), this.y7 + this.h7 - this.w7 / 5, this.w7 / 5, this.w7 / 5), string.Empty, this.styleEstrellaAmarilla
                 );
                 GUI.Box(new Rect(this.x7 + this.w7 - this.w7 / 5, this.y7 + this.h7 - this.w7 / 5, this.w7 / 5, this.w7 / 5), string.Empty, this.styleEstrellaGris);
             }
@@ -781,7 +779,7 @@ public class mundo2 : MonoBehaviour
                         new Rect(this.x7, this.y7 + this.h7 - this.w7 / 5, this.w7 / 5, this.w7 / 5), string.Empty, this.styleEstrellaAmarilla
                     );
                     GUI.Box(
-                        new Rect(this.x7 + (this.w7 / 2 - this.w7 / 70), this.y7 + this.h7 - this.w7 / 5, this.w7 / 5, this.w7 / 5), string.Empty, this.styleEstrellaAmarilla
+                        new Rect(this.x7 + (this.w7 / 2 - this.w7 / 10), this.y7 + this.h7 - this.w7 / 5, this.w7 / 5, this.w7 / 5), string.Empty, this.styleEstrellaAmarilla
                     );
                     GUI.Box(
                         new Rect(this.x7 + this.w7 - this.w7 / 5, this.y7 + this.h7 - this.w7 / 5, this.w7 / 5, this.w7 / 5), string.Empty, this.styleEstrellaAmarilla
@@ -793,7 +791,7 @@ public class mundo2 : MonoBehaviour
                         new Rect(this.x7, this.y7 + this.h7 - this.w7 / 5, this.w7 / 5, this.w7 / 5), string.Empty, this.styleEstrellaGris
                     );
                     GUI.Box(
-                        new Rect(this.x7 + (this.w7 / 2 - this.w7 / 70), this.y7 + this.h7 - this.w7 / 5, this.w7 / 5, this.w7 / 5), string.Empty, this.styleEstrellaGris
+                        new Rect(this.x7 + (this.w7 / 2 - this.w7 / 10), this.y7 + this.h7 - this.w7 / 5, this.w7 / 5, this.w7 / 5), string.Empty, this.styleEstrellaGris
                     );
                     GUI.Box(new Rect(this.x7 + this.w7 - this.w7 / 5, this.y7 + this.h7 - this.w7 / 5, this.w7 / 5, this.w7 / 5), string.Empty, this.styleEstrellaGris);
                 }
@@ -830,7 +828,7 @@ public class mundo2 : MonoBehaviour
                 new Rect(this.x8, this.y8 + this.h8 - this.w8 / 5, this.w8 / 5, this.w8 / 5), string.Empty, this.styleEstrellaAmarilla
             );
             GUI.Box(
-                new Rect(this.x8 + (this.w8 / 2 - this.w8 / 80), this.y8 + this.h8 - this.w8 / 5, this.w8 / 5, this.w8 / 5), string.Empty, this.styleEstrellaGris
+                new Rect(this.x8 + (this.w8 / 2 - this.w8 / 10), this.y8 + this.h8 - this.w8 / 5, this.w8 / 5, this.w8 / 5), string.Empty, this.styleEstrellaGris
             );
             GUI.Box(new Rect(this.x8 + this.w8 - this.w8 / 5, this.y8 + this.h8 - this.w8 / 5, this.w8 / 5, this.w8 / 5), string.Empty, this.styleEstrellaGris);
         }
@@ -842,7 +840,7 @@ public class mundo2 : MonoBehaviour
                     new Rect(this.x8, this.y8 + this.h8 - this.w8 / 5, this.w8 / 5, this.w8 / 5), string.Empty, this.styleEstrellaAmarilla
                 );
                 GUI.Box(
-                    new Rect(this.x8 + (this.w8 / 2 - this.w8 / 80), this.y8 + this.h8 - this.w8 / 5, this.w8 / 5, this.w8 / 5), string.Empty, this.styleEstrellaAmarilla
+                    new Rect(this.x8 + (this.w8 / 2 - this.w8 / 10), this.y8 + this.h8 - this.w8 / 5, this.w8 / 5, this.w8 / 5), string.Empty, this.styleEstrellaAmarilla
                 );
                 GUI.Box(new Rect(this.x8 + this.w8 - this.w8 / 5, this.y8 + this.h8 - this.w8 / 5, this.w8 / 5, this.w8 / 5), string.Empty, this.styleEstrellaGris);
             }
@@ -854,7 +852,7 @@ public class mundo2 : MonoBehaviour
                         new Rect(this.x8, this.y8 + this.h8 - this.w8 / 5, this.w8 / 5, this.w8 / 5), string.Empty, this.styleEstrellaAmarilla
                     );
                     GUI.Box(
-                        new Rect(this.x8 + (this.w8 / 2 - this.w8 / 80), this.y8 + this.h8 - this.w8 / 5, this.w8 / 5, this.w8 / 5), string.Empty, this.styleEstrellaAmarilla
+                        new Rect(this.x8 + (this.w8 / 2 - this.w8 / 10), this.y8 + this.h8 - this.w8 / 5, this.w8 / 5, this.w8 / 5), string.Empty, this.styleEstrellaAmarilla
                     );
                     GUI.Box(
                         new Rect(this.x8 + this.w8 - this.w8 / 5, this.y8 + this.h8 - this.w8 / 5, this.w8 / 5, this.w8 / 5), string.Empty, this.styleEstrellaAmarilla
@@ -866,7 +864,7 @@ public class mundo2 : MonoBehaviour
                         new Rect(this.x8, this.y8 + this.h8 - this.w8 / 5, this.w8 / 5, this.w8 / 5), string.Empty, this.styleEstrellaGris
                     );
                     GUI.Box(
-                        new Rect(this.x8 + (this.w8 / 2 - this.w8 / 80), this.y8 + this.h8 - this.w8 / 5, this.w8 / 5, this.w8 / 5), string.Empty, this.styleEstrellaGris
+                        new Rect(this.x8 + (this.w8 / 2 - this.w8 / 10), this.y8 + this.h8 - this.w8 / 5, this.w8 / 5, this.w8 / 5), string.Empty, this.styleEstrellaGris
                     );
                     GUI.Box(new Rect(this.x8 + this.w8 - this.w8 / 5, this.y8 + this.h8 - this.w8 / 5, this.w8 / 5, this.w8 / 5), string.Empty, this.styleEstrellaGris);
                 }
@@ -903,7 +901,7 @@ public class mundo2 : MonoBehaviour
                 new Rect(this.x9, this.y9 + this.h9 - this.w9 / 5, this.w9 / 5, this.w9 / 5), string.Empty, this.styleEstrellaAmarilla
             );
             GUI.Box(
-                new Rect(this.x9 + (this.w9 / 2 - this.w9 / 90), this.y9 + this.h9 - this.w9 / 5, this.w9 / 5, this.w9 / 5), string.Empty, this.styleEstrellaGris
+                new Rect(this.x9 + (this.w9 / 2 - this.w9 / 10), this.y9 + this.h9 - this.w9 / 5, this.w9 / 5, this.w9 / 5), string.Empty, this.styleEstrellaGris
             );
             GUI.Box(new Rect(this.x9 + this.w9 - this.w9 / 5, this.y9 + this.h9 - this.w9 / 5, this.w9 / 5, this.w9 / 5), string.Empty, this.styleEstrellaGris);
         }
@@ -915,7 +913,7 @@ public class mundo2 : MonoBehaviour
                     new Rect(this.x9, this.y9 + this.h9 - this.w9 / 5, this.w9 / 5, this.w9 / 5), string.Empty, this.styleEstrellaAmarilla
                 );
                 GUI.Box(
-                    new Rect(this.x9 + (this.w9 / 2 - this.w9 / 90), this.y9 + this.h9 - this.w9 / 5, this.w9 / 5, this.w9 / 5), string.Empty, this.styleEstrellaAmarilla
+                    new Rect(this.x9 + (this.w9 / 2 - this.w9 / 10), this.y9 + this.h9 - this.w9 / 5, this.w9 / 5, this.w9 / 5), string.Empty, this.styleEstrellaAmarilla
                 );
                 GUI.Box(new Rect(this.x9 + this.w9 - this.w9 / 5, this.y9 + this.h9 - this.w9 / 5, this.w9 / 5, this.w9 / 5), string.Empty, this.styleEstrellaGris);
             }
@@ -927,7 +925,7 @@ public class mundo2 : MonoBehaviour
                         new Rect(this.x9, this.y9 + this.h9 - this.w9 / 5, this.w9 / 5, this.w9 / 5), string.Empty, this.styleEstrellaAmarilla
                     );
                     GUI.Box(
-                        new Rect(this.x9 + (this.w9 / 2 - this.w9 / 90), this.y9 + this.h9 - this.w9 / 5, this.w9 / 5, this.w9 / 5), string.Empty, this.styleEstrellaAmarilla
+                        new Rect(this.x9 + (this.w9 / 2 - this.w9 / 10), this.y9 + this.h9 - this.w9 / 5, this.w9 / 5, this.w9 / 5), string.Empty, this.styleEstrellaAmarilla
                     );
                     GUI.Box(
                         new Rect(this.x9 + this.w9 - this.w9 / 5, this.y9 + this.h9 - this.w9 / 5, this.w9 / 5, this.w9 / 5), string.Empty, this.styleEstrellaAmarilla
@@ -939,7 +937,7 @@ public class mundo2 : MonoBehaviour
                         new Rect(this.x9, this.y9 + this.h9 - this.w9 / 5, this.w9 / 5, this.w9 / 5), string.Empty, this.styleEstrellaGris
                     );
                     GUI.Box(
-                        new Rect(this.x9 + (this.w9 / 2 - this.w9 / 90), this.y9 + this.h9 - this.w9 / 5, this.w9 / 5, this.w9 / 5), string.Empty, this.styleEstrellaGris
+                        new Rect(this.x9 + (this.w9 / 2 - this.w9 / 10), this.y9 + this.h9 - this.w9 / 5, this.w9 / 5, this.w9 / 5), string.Empty, this.styleEstrellaGris
                     );
                     GUI.Box(new Rect(this.x9 + this.w9 - this.w9 / 5, this.y9 + this.h9 - this.w9 / 5, this.w9 / 5, this.w9 / 5), string.Empty, this.styleEstrellaGris);
                 }
@@ -977,7 +975,7 @@ public class mundo2 : MonoBehaviour
                 new Rect(this.x10, this.y10 + this.h10 - this.w10 / 5, this.w10 / 5, this.w10 / 5), string.Empty, this.styleEstrellaAmarilla
             );
             GUI.Box(
-                new Rect(this.x10 + (this.w10 / 2 - this.w10 / 100), this.y10 + this.h10 - this.w10 / 5, this.w10 / 5, this.w10 / 5), string.Empty, this.styleEstrellaGris
+                new Rect(this.x10 + (this.w10 / 2 - this.w10 / 10), this.y10 + this.h10 - this.w10 / 5, this.w10 / 5, this.w10 / 5), string.Empty, this.styleEstrellaGris
             );
             GUI.Box(new Rect(this.x10 + this.w10 - this.w10 / 5, this.y10 + this.h10 - this.w10 / 5, this.w10 / 5, this.w10 / 5), string.Empty, this.styleEstrellaGris);
         }
@@ -989,7 +987,7 @@ public class mundo2 : MonoBehaviour
                     new Rect(this.x10, this.y10 + this.h10 - this.w10 / 5, this.w10 / 5, this.w10 / 5), string.Empty, this.styleEstrellaAmarilla
                 );
                 GUI.Box(
-                    new Rect(this.x10 + (this.w10 / 2 - this.w10 / 100), this.y10 + this.h10 - this.w10 / 5, this.w10 / 5, this.w10 / 5), string.Empty, this.styleEstrellaAmarilla
+                    new Rect(this.x10 + (this.w10 / 2 - this.w10 / 10), this.y10 + this.h10 - this.w10 / 5, this.w10 / 5, this.w10 / 5), string.Empty, this.styleEstrellaAmarilla
                 );
                 GUI.Box(new Rect(this.x10 + this.w10 - this.w10 / 5, this.y10 + this.h10 - this.w10 / 5, this.w10 / 5, this.w10 / 5), string.Empty, this.styleEstrellaGris);
             }
@@ -1001,7 +999,7 @@ public class mundo2 : MonoBehaviour
                         new Rect(this.x10, this.y10 + this.h10 - this.w10 / 5, this.w10 / 5, this.w10 / 5), string.Empty, this.styleEstrellaAmarilla
                     );
                     GUI.Box(
-                        new Rect(this.x10 + (this.w10 / 2 - this.w10 / 100), this.y10 + this.h10 - this.w10 / 5, this.w10 / 5, this.w10 / 5), string.Empty, this.styleEstrellaAmarilla
+                        new Rect(this.x10 + (this.w10 / 2 - this.w10 / 10), this.y10 + this.h10 - this.w10 / 5, this.w10 / 5, this.w10 / 5), string.Empty, this.styleEstrellaAmarilla
                     );
                     GUI.Box(
                         new Rect(this.x10 + this.w10 - this.w10 / 5, this.y10 + this.h10 - this.w10 / 5, this.w10 / 5, this.w10 / 5), string.Empty, this.styleEstrellaAmarilla
@@ -1013,7 +1011,7 @@ public class mundo2 : MonoBehaviour
                         new Rect(this.x10, this.y10 + this.h10 - this.w10 / 5, this.w10 / 5, this.w10 / 5), string.Empty, this.styleEstrellaGris
                     );
                     GUI.Box(
-                        new Rect(this.x10 + (this.w10 / 2 - this.w10 / 100), this.y10 + this.h10 - this.w10 / 5, this.w10 / 5, this.w10 / 5), string.Empty, this.styleEstrellaGris
+                        new Rect(this.x10 + (this.w10 / 2 - this.w10 / 10), this.y10 + this.h10 - this.w10 / 5, this.w10 / 5, this.w10 / 5), string.Empty, this.styleEstrellaGris
                     );
                     GUI.Box(new Rect(this.x10 + this.w10 - this.w10 / 5, this.y10 + this.h10 - this.w10 / 5, this.w10 / 5, this.w10 / 5), string.Empty, this.styleEstrellaGris);
                 }
