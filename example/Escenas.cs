@@ -103,7 +103,7 @@ public static class Escenas
 		Caja("fuel", -14, 0.25f, 3, 0.5f);
 		float[] x = { -4, -8, 8 };
 		for (int i = 1; i <= bases; i++) Caja("basebase" + i, x[i - 1], 0.25f, 2, 0.5f);
-		var met = Caja("met", 0, 15, 1, 1);
+		var met = Caja("met", 15.25f, 15, 1, 1);
 		Script<rocas>(met);
 		Cuerpo(met, 1, 0);
 		foreach (var f in new[] { "flecha", "flecha_base1", "flecha_base2", "flecha_base3" }) Script<flecha>(Visible(f, 0, 2));

@@ -24,7 +24,7 @@ public class rocas : MonoBehaviour {
 			{
 					GetComponent<Rigidbody2D> ().velocity = new Vector2(0, 0);
 					velocidad = -1 * velocidad;
-					GetComponent<Rigidbody2D> ().velocity = new Vector2 (-1*velocidad, 0);
+					GetComponent<Rigidbody2D> ().velocity = new Vector2 (velocidad, 0);
 			}
 		}
 }
