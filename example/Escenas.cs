@@ -71,7 +71,6 @@ public static class Escenas
 		cam.AddComponent<Camera>();
 		Script<camara>(cam);
 		Script<camara2>(Visible("fondo", x, y));
-		Script<rotarEstrellas>(Visible("estrellas"));
 	}
 
 	// Full thrust is 0.03 a step: with mass 0.01 it beats gravity x 0.1.
@@ -108,6 +107,7 @@ public static class Escenas
 		Cuerpo(met, 1, 0);
 		foreach (var f in new[] { "flecha", "flecha_base1", "flecha_base2", "flecha_base3" }) Script<flecha>(Visible(f, 0, 2));
 		Fondo(0, 2);
+		Script<rotarEstrellas>(Visible("estrellas"));
 		Script<GUI_marcadores>(Objeto("GUI_marcadores"));
 	}
 

@@ -1,7 +1,7 @@
 // Stand-in of Unity's UnityEngine: keys, touches, time and the screen; the example sets the input through Motor.
 namespace UnityEngine
 {
-	public enum KeyCode { None, UpArrow, LeftArrow, RightArrow, Z, X, P, Escape }
+	public enum KeyCode { UpArrow, LeftArrow, RightArrow, Z, X, P, Escape }
 
 	public struct Touch
 	{

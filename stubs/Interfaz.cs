@@ -13,19 +13,11 @@ namespace UnityEngine
 
 	public enum ScaleMode { StretchToFill }
 
-	// Each call of the frame's OnGUI pass is recorded as "KIND X Y W H STYLE "TEXT"".
-	// The frame's click goes to the first Button or Toggle whose rect holds it.
+	// Each call of the frame's OnGUI pass is recorded as "KIND X Y W H STYLE "TEXT"";
+	// a Button or Toggle is pressed when the frame's click lies in its rect.
 	public static class GUI
 	{
-		static bool Pulsado(Rect r)
-		{
-			if (Motor.Clic is Vector2 c && r.Contains(c))
-			{
-				Motor.Clic = null;
-				return true;
-			}
-			return false;
-		}
+		static bool Pulsado(Rect r) => Motor.Clic is Vector2 c && r.Contains(c);
 
 		static void Anotar(string tipo, Rect r, string estilo, string texto, string extra = "")
 		{

@@ -82,9 +82,7 @@ namespace UnityEngine
 		internal virtual Component Clonar() => (Component)MemberwiseClone();
 	}
 
-	public class Behaviour : Component { }
-
-	public class MonoBehaviour : Behaviour
+	public class MonoBehaviour : Component
 	{
 		internal bool iniciado;
 	}

@@ -92,6 +92,7 @@ public class NivelesTests
 		using var p = new Partida();
 		p.Jugar("intro", "frames 130", "click 600 150", "click 150 450", "click 180 300");
 		var fin = p.Hacer(MundosTests.Aterrizar(0));
+		Assert.True(Nave.sonidoMisionOK.isPlaying);
 		Assert.Contains("achievement YOUR_ACHIEVEMENT_ID_LANDING_1 100", fin);
 		Assert.Contains("achievement YOUR_ACHIEVEMENT_ID_M1P1 100", fin);
 		Assert.Contains("score YOUR_LEADERBOARD_ID_M1P1 166", fin);
