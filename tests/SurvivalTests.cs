@@ -68,7 +68,7 @@ public class SurvivalTests
 			Assert.Equal(borde, GameObject.Find("metaSurvival(Clone)").transform.position.x);
 		}
 		Assert.Equal(30, movimiento_Survival.txtPuntos);
-		Assert.Single(Motor.Objetos.Where(g => g.name == "metaSurvival(Clone)"));
+		Assert.Single(Motor.Objetos, g => g.name == "metaSurvival(Clone)");
 	}
 
 	[Fact]
