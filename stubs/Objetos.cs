@@ -14,7 +14,6 @@ namespace UnityEngine
 		static bool Vivo(Object o) => o is object && !o.destruido;
 		public static bool operator ==(Object a, Object b) => Vivo(a) ? Vivo(b) && ReferenceEquals(a, b) : !Vivo(b);
 		public static bool operator !=(Object a, Object b) => !(a == b);
-		public static implicit operator bool(Object o) => Vivo(o);
 		public override bool Equals(object o) => ReferenceEquals(this, o);
 		public override int GetHashCode() => base.GetHashCode();
 
