@@ -55,7 +55,10 @@ namespace UnityEngine
 	{
 		public const float Rad2Deg = (float)(180 / Math.PI);
 		public const float Deg2Rad = (float)(Math.PI / 180);
+		public const float Infinity = float.PositiveInfinity;
 		public static float Abs(float f) => Math.Abs(f);
+		// 1 for zero or more, -1 below zero, as Unity's Mathf.Sign.
+		public static float Sign(float f) => f >= 0 ? 1 : -1;
 		// Halves go to the even number, as Unity's Mathf.Round.
 		public static float Round(float f) => (float)Math.Round(f);
 		public static float Atan2(float y, float x) => (float)Math.Atan2(y, x);

@@ -24,6 +24,9 @@ public class NivelesTests
 		gui = p.Hacer("hold P 1", "click 640 580", "frames 1", "gui");
 		Assert.DoesNotContain("INSTRUCTIONS", gui);
 		Assert.Contains("\"TOUCH SPEED UP TO BEGIN\"", gui);
+		using var otra = new Partida();
+		otra.Jugar("m1p1", "click 640 590", "hold RightArrow 1");
+		Assert.Equal(1, Time.timeScale);
 	}
 
 	[Fact]
@@ -83,6 +86,9 @@ public class NivelesTests
 		var gui = p.Hacer("frames 60", "gui");
 		foreach (var texto in new[] { "State: FLYING", "Fuel: 98.8", "Height: 1.9", "Time: 1.13", "Velocity Y: -0.25", "Velocity X: -0", "Altitude: 1.9", "Latitude: -0", "Distance: 14.1" })
 			Assert.Contains("\"" + texto + "\"", gui);
+		Nave.transform.position = new Vector3(50, 2, 0);
+		p.Hacer("frames 2");
+		Assert.Equal(float.PositiveInfinity, movimiento_OK.txtAltura);
 		Assert.DoesNotContain("State:", p.Hacer("hold P 1", "gui"));
 	}
 
@@ -244,5 +250,13 @@ public class NivelesTests
 		p.Hacer("frames 120");
 		Assert.InRange(met.position.x, 17, 19.5f);
 		Assert.True(GameObject.Find("met").GetComponent<Rigidbody2D>().velocity.x < 0);
+		// One start for each place of the crossing in the frames' cycle of fixed steps.
+		for (int i = 0; i < 5; i++)
+		{
+			met.position = new Vector3(19.51f + i * 0.02f, 15, 0);
+			Partida.De<rocas>("met").velocidad = 1;
+			p.Hacer("frames 120");
+			Assert.True(met.position.x < 19);
+		}
 	}
 }

@@ -26,6 +26,9 @@ public class SurvivalTests
 		gui = p.Hacer("frames 120", "hit survival1 1", "frames 130", "click 640 580", "frames 1", "gui");
 		Assert.DoesNotContain("INSTRUCTIONS", gui);
 		Assert.Contains("\"TOUCH SPEED UP TO BEGIN\"", gui);
+		using var otra = new Partida();
+		otra.Jugar("mSurvival", "click 640 590", "hold LeftArrow 1");
+		Assert.Equal(1, Time.timeScale);
 	}
 
 	[Fact]
@@ -43,6 +46,9 @@ public class SurvivalTests
 		Nave.gasolina = 20;
 		p.Hacer("frames 2");
 		Assert.False(Nave.sonidoGasolina.mute);
+		Nave.transform.position = new Vector3(-30, 6, 0);
+		p.Hacer("frames 2");
+		Assert.Equal(float.PositiveInfinity, movimiento_Survival.txtAltura);
 		Assert.DoesNotContain("State:", p.Hacer("hold P 1", "gui"));
 	}
 
@@ -83,6 +89,7 @@ public class SurvivalTests
 		p.Hacer("hit fuel3 10");
 		Assert.Equal(53, Nave.gasolina, 1);
 		Assert.False(Motor.Objetos.Single(g => g.name == "gasolinafuel3").activeSelf);
+		Assert.False(Nave.sonidoRepostar.isPlaying);
 		p.Hacer("frames 580");
 		Assert.Null(GameObject.Find("gasolinafuel3"));
 		p.Hacer("frames 30");
@@ -129,6 +136,10 @@ public class SurvivalTests
 		using var p = new Partida();
 		Empezar(p);
 		Nave.gasolina = 0;
+		Nave.GetComponent<Rigidbody2D>().velocity = new Vector2(-1, -2);
+		p.Hacer("frames 2");
+		Assert.False(movimiento_Survival.muerto);
+		Nave.GetComponent<Rigidbody2D>().velocity = new Vector2(0, 0);
 		p.Hacer("frames 2");
 		Assert.True(movimiento_Survival.muerto);
 		Assert.Contains("\"GAME OVER\"", p.Hacer("frames 130", "gui"));

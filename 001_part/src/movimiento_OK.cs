@@ -443,6 +443,7 @@ public class movimiento_OK : MonoBehaviour {
 				{
 					intro1=false;
 					intro2=true;
+					Time.timeScale=1;
 				}
 				derecha = true;
 			} else derecha = false;
@@ -451,6 +452,7 @@ public class movimiento_OK : MonoBehaviour {
 				{
 					intro1=false;
 					intro2=true;
+					Time.timeScale=1;
 				}
 				izquierda = true;
 			} else izquierda = false;
@@ -615,10 +617,10 @@ public class movimiento_OK : MonoBehaviour {
 			}
 			
 			// The ray starts 0.15 below the craft's position and points straight down. The height
-			// is the vertical gap to whatever it hits.
+			// is the vertical gap to whatever it hits, and infinite when nothing lies below.
 			RaycastHit2D hit = Physics2D.Raycast(new Vector2(transform.position.x,transform.position.y-0.15f),-Vector2.up);
 			if (hit) distance = Mathf.Abs(hit.point.y-transform.position.y);
-			else distance = Mathf.Abs(hit.point.y-transform.position.y);
+			else distance = Mathf.Infinity;
 			// Telemetry values are rounded to two decimals for display. For example, 3.14159
 			// becomes 3.14.
 			txtAltura = Mathf.Round(distance*100f)/100f;

@@ -246,8 +246,8 @@ public class movimiento_Survival : MonoBehaviour {
 					(Input.GetTouch(1).position.x < xArr+AnArr)))
 				{
 					// The first up press leaves the prompt. It unfreezes time, resets zoom to its
-					// closest setting (1), and clears the score. Left and right only flip the
-					// intro flags and do not unfreeze.
+					// closest setting (1), and clears the score. Left and right leave it too and
+					// unfreeze time, without the zoom and score reset.
 					if(intro1){
 						intro1 = false;
 						intro2 = true;
@@ -282,6 +282,7 @@ public class movimiento_Survival : MonoBehaviour {
 					if(intro1){
 					intro1 = false;
 					intro2 = true;
+					Time.timeScale = 1;
 					}
 					derecha = true;
 				}
@@ -306,6 +307,7 @@ public class movimiento_Survival : MonoBehaviour {
 					if(intro1){
 					intro1 = false;
 					intro2 = true;
+					Time.timeScale = 1;
 					}
 					izquierda = true;
 				}
@@ -459,8 +461,8 @@ public class movimiento_Survival : MonoBehaviour {
 		}else{
 		
 			// The run ends for lack of fuel only once the tank is essentially empty and neither
-			// velocity component is above 0.1.
-			if(gasolina <= 0.1f && GetComponent<Rigidbody2D>().velocity.x <= 0.1f &&  GetComponent<Rigidbody2D>().velocity.y <= 0.1f)
+			// velocity component is above 0.1 in size.
+			if(gasolina <= 0.1f && Mathf.Abs(GetComponent<Rigidbody2D>().velocity.x) <= 0.1f &&  Mathf.Abs(GetComponent<Rigidbody2D>().velocity.y) <= 0.1f)
 			{
 				muerto = true;
 				txtEstado = "NO FUEL";
@@ -519,7 +521,7 @@ public class movimiento_Survival : MonoBehaviour {
 			}
 			else
 			{
-			    distance = Mathf.Abs(hit.point.y - transform.position.y);
+			    distance = Mathf.Infinity;
 			}
 			
 			//PASO DE VALORES AL HUD
@@ -728,7 +730,7 @@ public class movimiento_Survival : MonoBehaviour {
 	public void OnCollisionExit2D (Collision2D coll) 
 	{
 		sonandoExplosion = false;
-		if(!sonandoRepostar)
+		if(sonandoRepostar)
 		{
 			sonidoRepostar.Stop();
 			sonandoRepostar = false;

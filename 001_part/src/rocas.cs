@@ -19,11 +19,11 @@ public class rocas : MonoBehaviour {
 			// per turn.
 			transform.Rotate (0, 0, rotacion* Time.deltaTime);
 					GetComponent<Rigidbody2D> ().velocity = new Vector2 (velocidad, 0);
-			// Flipping the sign of velocidad sets the direction for the following frames.
+			// Past the edge, velocidad is pointed back toward the centre for the following frames.
 			if (transform.position.x < -20 || transform.position.x > 20)
 			{
 					GetComponent<Rigidbody2D> ().velocity = new Vector2(0, 0);
-					velocidad = -1 * velocidad;
+					velocidad = -Mathf.Sign(transform.position.x) * Mathf.Abs(velocidad);
 					GetComponent<Rigidbody2D> ().velocity = new Vector2 (velocidad, 0);
 			}
 		}
