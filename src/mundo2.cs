@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -356,11 +355,11 @@ public class mundo2 : MonoBehaviour
         // Concatenating the float with an empty string turns it into text. A missing key reads as
         // 0 and is shown as 0.
         GUI.Box(
-            new Rect(this.x1, this.y1 + this.h1 + this.styleTiempos.fontSize * 1, this.w1, this.h1), RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetFloat("m2p1MejorTiempo")), this.styleTiempo
+            new Rect(this.x1, this.y1 + this.h1 + this.styleTiempos.fontSize * 1, this.w1, this.h1), string.Empty + PlayerPrefs.GetFloat("m2p1MejorTiempo"), this.styleTiempo
         );
         GUI.Box(new Rect(this.x1, this.y1 + this.h1 + this.styleTiempos.fontSize * 2, this.w1, this.h1), "Last time:", this.styleTiempos);
         GUI.Box(
-            new Rect(this.x1, this.y1 + this.h1 + this.styleTiempos.fontSize * 3, this.w1, this.h1), RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetFloat("m2p1Tiempo")), this.styleTiempo
+            new Rect(this.x1, this.y1 + this.h1 + this.styleTiempos.fontSize * 3, this.w1, this.h1), string.Empty + PlayerPrefs.GetFloat("m2p1Tiempo"), this.styleTiempo
         );
         // The lock on level 2 depends on level 1's saved state. Each following block uses the same
         // pattern, always checking the level before it.
@@ -434,11 +433,11 @@ public class mundo2 : MonoBehaviour
 
         GUI.Box(new Rect(this.x2, this.y2 + this.h2, this.w2, this.h2), "Best time:", this.styleTiempos);
         GUI.Box(
-            new Rect(this.x2, this.y2 + this.h2 + this.styleTiempos.fontSize * 1, this.w2, this.h2), RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetFloat("m2p2MejorTiempo")), this.styleTiempo
+            new Rect(this.x2, this.y2 + this.h2 + this.styleTiempos.fontSize * 1, this.w2, this.h2), string.Empty + PlayerPrefs.GetFloat("m2p2MejorTiempo"), this.styleTiempo
         );
         GUI.Box(new Rect(this.x2, this.y2 + this.h2 + this.styleTiempos.fontSize * 2, this.w2, this.h2), "Last time:", this.styleTiempos);
         GUI.Box(
-            new Rect(this.x2, this.y2 + this.h2 + this.styleTiempos.fontSize * 3, this.w2, this.h2), RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetFloat("m2p2Tiempo")), this.styleTiempo
+            new Rect(this.x2, this.y2 + this.h2 + this.styleTiempos.fontSize * 3, this.w2, this.h2), string.Empty + PlayerPrefs.GetFloat("m2p2Tiempo"), this.styleTiempo
         );
         // Level 3 unlocks only after level 2 is stored as "Pasado".
         if (PlayerPrefs.GetString("m2p2") == "Pasado")
@@ -507,11 +506,11 @@ public class mundo2 : MonoBehaviour
 
         GUI.Box(new Rect(this.x3, this.y3 + this.h3, this.w3, this.h3), "Best time:", this.styleTiempos);
         GUI.Box(
-            new Rect(this.x3, this.y3 + this.h3 + this.styleTiempos.fontSize * 1, this.w3, this.h3), RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetFloat("m2p3MejorTiempo")), this.styleTiempo
+            new Rect(this.x3, this.y3 + this.h3 + this.styleTiempos.fontSize * 1, this.w3, this.h3), string.Empty + PlayerPrefs.GetFloat("m2p3MejorTiempo"), this.styleTiempo
         );
         GUI.Box(new Rect(this.x3, this.y3 + this.h3 + this.styleTiempos.fontSize * 2, this.w3, this.h3), "Last time:", this.styleTiempos);
         GUI.Box(
-            new Rect(this.x3, this.y3 + this.h3 + this.styleTiempos.fontSize * 3, this.w3, this.h3), RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetFloat("m2p3Tiempo")), this.styleTiempo
+            new Rect(this.x3, this.y3 + this.h3 + this.styleTiempos.fontSize * 3, this.w3, this.h3), string.Empty + PlayerPrefs.GetFloat("m2p3Tiempo"), this.styleTiempo
         );
         // Level 4 unlocks only after level 3 is stored as "Pasado".
         if (PlayerPrefs.GetString("m2p3") == "Pasado")
@@ -580,11 +579,11 @@ public class mundo2 : MonoBehaviour
 
         GUI.Box(new Rect(this.x4, this.y4 + this.h4, this.w4, this.h4), "Best time:", this.styleTiempos);
         GUI.Box(
-            new Rect(this.x4, this.y4 + this.h4 + this.styleTiempos.fontSize * 1, this.w4, this.h4), RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetFloat("m2p4MejorTiempo")), this.styleTiempo
+            new Rect(this.x4, this.y4 + this.h4 + this.styleTiempos.fontSize * 1, this.w4, this.h4), string.Empty + PlayerPrefs.GetFloat("m2p4MejorTiempo"), this.styleTiempo
         );
         GUI.Box(new Rect(this.x4, this.y4 + this.h4 + this.styleTiempos.fontSize * 2, this.w4, this.h4), "Last time:", this.styleTiempos);
         GUI.Box(
-            new Rect(this.x4, this.y4 + this.h4 + this.styleTiempos.fontSize * 3, this.w4, this.h4), RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetFloat("m2p4Tiempo")), this.styleTiempo
+            new Rect(this.x4, this.y4 + this.h4 + this.styleTiempos.fontSize * 3, this.w4, this.h4), string.Empty + PlayerPrefs.GetFloat("m2p4Tiempo"), this.styleTiempo
         );
         // Level 5 unlocks only after level 4 is stored as "Pasado".
         if (PlayerPrefs.GetString("m2p4") == "Pasado")
@@ -653,11 +652,11 @@ public class mundo2 : MonoBehaviour
 
         GUI.Box(new Rect(this.x5, this.y5 + this.h5, this.w5, this.h5), "Best time:", this.styleTiempos);
         GUI.Box(
-            new Rect(this.x5, this.y5 + this.h5 + this.styleTiempos.fontSize * 1, this.w5, this.h5), RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetFloat("m2p5MejorTiempo")), this.styleTiempo
+            new Rect(this.x5, this.y5 + this.h5 + this.styleTiempos.fontSize * 1, this.w5, this.h5), string.Empty + PlayerPrefs.GetFloat("m2p5MejorTiempo"), this.styleTiempo
         );
         GUI.Box(new Rect(this.x5, this.y5 + this.h5 + this.styleTiempos.fontSize * 2, this.w5, this.h5), "Last time:", this.styleTiempos);
         GUI.Box(
-            new Rect(this.x5, this.y5 + this.h5 + this.styleTiempos.fontSize * 3, this.w5, this.h5), RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetFloat("m2p5Tiempo")), this.styleTiempo
+            new Rect(this.x5, this.y5 + this.h5 + this.styleTiempos.fontSize * 3, this.w5, this.h5), string.Empty + PlayerPrefs.GetFloat("m2p5Tiempo"), this.styleTiempo
         );
         // Level 6 is the first button on the second row. It unlocks only after level 5 is stored
         // as "Pasado".
@@ -727,11 +726,11 @@ public class mundo2 : MonoBehaviour
 
         GUI.Box(new Rect(this.x6, this.y6 + this.h6, this.w6, this.h6), "Best time:", this.styleTiempos);
         GUI.Box(
-            new Rect(this.x6, this.y6 + this.h6 + this.styleTiempos.fontSize * 1, this.w6, this.h6), RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetFloat("m2p6MejorTiempo")), this.styleTiempo
+            new Rect(this.x6, this.y6 + this.h6 + this.styleTiempos.fontSize * 1, this.w6, this.h6), string.Empty + PlayerPrefs.GetFloat("m2p6MejorTiempo"), this.styleTiempo
         );
         GUI.Box(new Rect(this.x6, this.y6 + this.h6 + this.styleTiempos.fontSize * 2, this.w6, this.h6), "Last time:", this.styleTiempos);
         GUI.Box(
-            new Rect(this.x6, this.y6 + this.h6 + this.styleTiempos.fontSize * 3, this.w6, this.h6), RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetFloat("m2p6Tiempo")), this.styleTiempo
+            new Rect(this.x6, this.y6 + this.h6 + this.styleTiempos.fontSize * 3, this.w6, this.h6), string.Empty + PlayerPrefs.GetFloat("m2p6Tiempo"), this.styleTiempo
         );
         // Level 7 unlocks only after level 6 is stored as "Pasado".
         if (PlayerPrefs.GetString("m2p6") == "Pasado")
@@ -800,11 +799,11 @@ public class mundo2 : MonoBehaviour
 
         GUI.Box(new Rect(this.x7, this.y7 + this.h7, this.w7, this.h7), "Best time:", this.styleTiempos);
         GUI.Box(
-            new Rect(this.x7, this.y7 + this.h7 + this.styleTiempos.fontSize * 1, this.w7, this.h7), RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetFloat("m2p7MejorTiempo")), this.styleTiempo
+            new Rect(this.x7, this.y7 + this.h7 + this.styleTiempos.fontSize * 1, this.w7, this.h7), string.Empty + PlayerPrefs.GetFloat("m2p7MejorTiempo"), this.styleTiempo
         );
         GUI.Box(new Rect(this.x7, this.y7 + this.h7 + this.styleTiempos.fontSize * 2, this.w7, this.h7), "Last time:", this.styleTiempos);
         GUI.Box(
-            new Rect(this.x7, this.y7 + this.h7 + this.styleTiempos.fontSize * 3, this.w7, this.h7), RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetFloat("m2p7Tiempo")), this.styleTiempo
+            new Rect(this.x7, this.y7 + this.h7 + this.styleTiempos.fontSize * 3, this.w7, this.h7), string.Empty + PlayerPrefs.GetFloat("m2p7Tiempo"), this.styleTiempo
         );
         // Level 8 unlocks only after level 7 is stored as "Pasado".
         if (PlayerPrefs.GetString("m2p7") == "Pasado")
@@ -873,11 +872,11 @@ public class mundo2 : MonoBehaviour
 
         GUI.Box(new Rect(this.x8, this.y8 + this.h8, this.w8, this.h8), "Best time:", this.styleTiempos);
         GUI.Box(
-            new Rect(this.x8, this.y8 + this.h8 + this.styleTiempos.fontSize * 1, this.w8, this.h8), RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetFloat("m2p8MejorTiempo")), this.styleTiempo
+            new Rect(this.x8, this.y8 + this.h8 + this.styleTiempos.fontSize * 1, this.w8, this.h8), string.Empty + PlayerPrefs.GetFloat("m2p8MejorTiempo"), this.styleTiempo
         );
         GUI.Box(new Rect(this.x8, this.y8 + this.h8 + this.styleTiempos.fontSize * 2, this.w8, this.h8), "Last time:", this.styleTiempos);
         GUI.Box(
-            new Rect(this.x8, this.y8 + this.h8 + this.styleTiempos.fontSize * 3, this.w8, this.h8), RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetFloat("m2p8Tiempo")), this.styleTiempo
+            new Rect(this.x8, this.y8 + this.h8 + this.styleTiempos.fontSize * 3, this.w8, this.h8), string.Empty + PlayerPrefs.GetFloat("m2p8Tiempo"), this.styleTiempo
         );
         // Level 9 unlocks only after level 8 is stored as "Pasado".
         if (PlayerPrefs.GetString("m2p8") == "Pasado")
@@ -946,11 +945,11 @@ public class mundo2 : MonoBehaviour
 
         GUI.Box(new Rect(this.x9, this.y9 + this.h9, this.w9, this.h9), "Best time:", this.styleTiempos);
         GUI.Box(
-            new Rect(this.x9, this.y9 + this.h9 + this.styleTiempos.fontSize * 1, this.w9, this.h9), RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetFloat("m2p9MejorTiempo")), this.styleTiempo
+            new Rect(this.x9, this.y9 + this.h9 + this.styleTiempos.fontSize * 1, this.w9, this.h9), string.Empty + PlayerPrefs.GetFloat("m2p9MejorTiempo"), this.styleTiempo
         );
         GUI.Box(new Rect(this.x9, this.y9 + this.h9 + this.styleTiempos.fontSize * 2, this.w9, this.h9), "Last time:", this.styleTiempos);
         GUI.Box(
-            new Rect(this.x9, this.y9 + this.h9 + this.styleTiempos.fontSize * 3, this.w9, this.h9), RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetFloat("m2p9Tiempo")), this.styleTiempo
+            new Rect(this.x9, this.y9 + this.h9 + this.styleTiempos.fontSize * 3, this.w9, this.h9), string.Empty + PlayerPrefs.GetFloat("m2p9Tiempo"), this.styleTiempo
         );
         // Level 10 unlocks only after level 9 is stored as "Pasado". Passing level 10 itself
         // matters only to the world achievement checked in Update.
@@ -1022,11 +1021,11 @@ public class mundo2 : MonoBehaviour
         // Level 10's times use the keys m2p10MejorTiempo and m2p10Tiempo. Missing keys show 0, as
         // they do for every other level.
         GUI.Box(
-            new Rect(this.x10, this.y10 + this.h10 + this.styleTiempos.fontSize * 1, this.w10, this.h10), RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetFloat("m2p10MejorTiempo")), this.styleTiempo
+            new Rect(this.x10, this.y10 + this.h10 + this.styleTiempos.fontSize * 1, this.w10, this.h10), string.Empty + PlayerPrefs.GetFloat("m2p10MejorTiempo"), this.styleTiempo
         );
         GUI.Box(new Rect(this.x10, this.y10 + this.h10 + this.styleTiempos.fontSize * 2, this.w10, this.h10), "Last time:", this.styleTiempos);
         GUI.Box(
-            new Rect(this.x10, this.y10 + this.h10 + this.styleTiempos.fontSize * 3, this.w10, this.h10), RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetFloat("m2p10Tiempo")), this.styleTiempo
+            new Rect(this.x10, this.y10 + this.h10 + this.styleTiempos.fontSize * 3, this.w10, this.h10), string.Empty + PlayerPrefs.GetFloat("m2p10Tiempo"), this.styleTiempo
         );
     }
 
