@@ -320,36 +320,30 @@ public class movimiento_OK : MonoBehaviour {
 		fuego = GameObject.FindGameObjectWithTag("fuego");
 		// The flames, the fuel warnings and the explosion all start fully transparent. Their alpha
 		// is later driven every physics step.
-		float a = 0;
 		Color c = fuego.GetComponent<Renderer>().material.color;
-		c.a = a;
+		c.a = 0;
 		fuego.GetComponent<Renderer>().material.color = c;
 		fuegoD = GameObject.Find("fuegoD");
-		a = 0;
 		Color d = fuegoD.GetComponent<Renderer>().material.color;
-		d.a = a;
+		d.a = 0;
 		fuegoD.GetComponent<Renderer>().material.color = d;
 		fuegoI = GameObject.Find("fuegoI");
-		a = 0;
 		Color e = fuegoI.GetComponent<Renderer>().material.color;
-		e.a = a;
+		e.a = 0;
 		fuegoI.GetComponent<Renderer>().material.color = e;
 		lFuel = GameObject.Find("lowFuel");
-		a = 0;
 		Color f = lFuel.GetComponent<Renderer>().material.color;
-		f.a = a;
+		f.a = 0;
 		lFuel.GetComponent<Renderer>().material.color = f;
 		nFuel = GameObject.Find("noFuel");
-		a = 0;
 		Color g = nFuel.GetComponent<Renderer>().material.color;
-		g.a = a;
+		g.a = 0;
 		nFuel.GetComponent<Renderer>().material.color = g;
 		faltan = GameObject.Find("faltan");
 		
 		explosion = GameObject.FindGameObjectWithTag("explosion");
-		a = 0;
 		Color h = explosion.GetComponent<Renderer>().material.color;
-		h.a = a;
+		h.a = 0;
 		explosion.GetComponent<Renderer>().material.color = h;
 		
 		// Button rectangles are in touch coordinates, where y counts up from the bottom of the
@@ -533,28 +527,23 @@ public class movimiento_OK : MonoBehaviour {
 			this.tiempoMuerto+= Time.deltaTime;
 			// The explosion alpha is |1-|t-1||, where t is the time since the crash. It rises from
 			// 0 to 1 at t = 1 and falls back to 0 at t = 2.
-			var alpha = Mathf.Abs(1-Mathf.Abs(-1+tiempoMuerto));
 			Color c = explosion.GetComponent<Renderer>().material.color;
-			c.a = alpha;
+			c.a = Mathf.Abs(1-Mathf.Abs(-1+tiempoMuerto));
 			explosion.GetComponent<Renderer>().material.color = c;
 			
 			// The craft and its flames fade at 1.5 per second, so 1-1.5t reaches zero at about t =
 			// 0.67. After that the alpha goes negative.
-			var alpha1 = 1-tiempoMuerto*1.5f;
 			Color c1 = GetComponent<Renderer>().material.color;
-			c1.a = alpha1;
+			c1.a = 1-tiempoMuerto*1.5f;
 			GetComponent<Renderer>().material.color = c1;
-			var alpha2 = 1-tiempoMuerto*1.5f;
 			Color c2 = fuego.GetComponent<Renderer>().material.color;
-			c2.a = alpha2;
+			c2.a = 1-tiempoMuerto*1.5f;
 			fuego.GetComponent<Renderer>().material.color = c2;
-			var alpha3 = 1-tiempoMuerto*1.5f;
 			Color c3 = fuegoI.GetComponent<Renderer>().material.color;
-			c3.a = alpha3;
+			c3.a = 1-tiempoMuerto*1.5f;
 			fuegoI.GetComponent<Renderer>().material.color = c3;
-			var alpha4 = 1-tiempoMuerto*1.5f;
 			Color c4 = fuegoD.GetComponent<Renderer>().material.color;
-			c4.a = alpha4;
+			c4.a = 1-tiempoMuerto*1.5f;
 			fuegoD.GetComponent<Renderer>().material.color = c4;
 			
 			// Two seconds after a crash the animation is over. The run is marked dead and time is
@@ -580,35 +569,29 @@ public class movimiento_OK : MonoBehaviour {
 				if(gasolina<=0)
 				{
 				sonidoGasolina.mute = false;
-				var alpha5 = Time.time%1.0F;
 				Color c5 = nFuel.GetComponent<Renderer>().material.color;
-				c5.a = alpha5;
+				c5.a = Time.time%1.0F;
 				nFuel.GetComponent<Renderer>().material.color = c5;
-				var alpha6 = 0;
 				Color c6 = lFuel.GetComponent<Renderer>().material.color;
-				c6.a = alpha6;
+				c6.a = 0;
 				lFuel.GetComponent<Renderer>().material.color = c6;
 				} else if(gasolina<25)
 				{
 				sonidoGasolina.mute = false;
-				var alpha7 = Time.time%1.0F;
 				Color c7 = lFuel.GetComponent<Renderer>().material.color;
-				c7.a = alpha7;
+				c7.a = Time.time%1.0F;
 				lFuel.GetComponent<Renderer>().material.color = c7;
-				var alpha8 = 0;
 				Color c8 = nFuel.GetComponent<Renderer>().material.color;
-				c8.a = alpha8;
+				c8.a = 0;
 				nFuel.GetComponent<Renderer>().material.color = c8;
 				} else 
 				{
 				sonidoGasolina.mute = true;
-				var alpha9 = 0;
 				Color c9 = lFuel.GetComponent<Renderer>().material.color;
-				c9.a = alpha9;
+				c9.a = 0;
 				lFuel.GetComponent<Renderer>().material.color = c9;
-				var alpha10 = 0;
 				Color c10 = nFuel.GetComponent<Renderer>().material.color;
-				c10.a = alpha10;
+				c10.a = 0;
 				nFuel.GetComponent<Renderer>().material.color = c10;
 				}
 			} else {
@@ -638,9 +621,8 @@ public class movimiento_OK : MonoBehaviour {
 			// Turning costs 0.05 fuel per physics step, and main thrust costs 0.15. A full tank of
 			// 100 therefore lasts about 667 steps of main thrust alone.
 			if(derecha && gasolina>0) {
-				var alpha = 1.0F;
 				Color c = fuegoD.GetComponent<Renderer>().material.color;
-				c.a = alpha;
+				c.a = 1.0F;
 				fuegoD.GetComponent<Renderer>().material.color = c;
 				gasolina-=0.05f;
 				transform.Rotate(Vector3.forward * -150 * Time.deltaTime);
@@ -651,15 +633,13 @@ public class movimiento_OK : MonoBehaviour {
 				
 				derecha = false;
 			} else {
-				var alpha = 0;
 				Color c = fuegoD.GetComponent<Renderer>().material.color;
-				c.a = alpha;
+				c.a = 0;
 				fuegoD.GetComponent<Renderer>().material.color = c;
 			}
 			if(izquierda && gasolina>0) {
-				var alpha1 = 1.0F;
 				Color c1 = fuegoI.GetComponent<Renderer>().material.color;
-				c1.a = alpha1;
+				c1.a = 1.0F;
 				fuegoI.GetComponent<Renderer>().material.color = c1;
 				gasolina-=0.05f;
 				transform.Rotate(Vector3.forward * 150 * Time.deltaTime);
@@ -668,15 +648,13 @@ public class movimiento_OK : MonoBehaviour {
 	
 				izquierda = false;
 			} else {
-				var alpha1 = 0;
 				Color c1 = fuegoI.GetComponent<Renderer>().material.color;
-				c1.a = alpha1;
+				c1.a = 0;
 				fuegoI.GetComponent<Renderer>().material.color = c1;
 			}
 			if(arriba && gasolina>0) {
-				var alpha2 = 1.0F;
 				Color c2 = fuego.GetComponent<Renderer>().material.color;
-				c2.a = alpha2;
+				c2.a = 1.0F;
 				fuego.GetComponent<Renderer>().material.color = c2;
 				gasolina-=0.15f;
 				// Thrust direction comes from the craft's z angle, which Unity reports in the
@@ -720,9 +698,8 @@ public class movimiento_OK : MonoBehaviour {
 				// while the key or touch is held.
 				arriba = false;
 			} else {
-				var alpha2 = 0;
 				Color c2 = fuego.GetComponent<Renderer>().material.color;
-				c2.a = alpha2;
+				c2.a = 0;
 				fuego.GetComponent<Renderer>().material.color = c2;
 			}
 		}
@@ -730,30 +707,25 @@ public class movimiento_OK : MonoBehaviour {
 		// The marker's blink runs on its own timer, so it keeps cycling whichever branch above
 		// ran.
 		tiempoAlpha+= Time.deltaTime;
-		var alphaFaltan = tiempoAlpha%1.0F;
 		Color cFaltan = faltan.GetComponent<Renderer>().material.color;
-		cFaltan.a = alphaFaltan;
+		cFaltan.a = tiempoAlpha%1.0F;
 		faltan.GetComponent<Renderer>().material.color = cFaltan;
 		// The "missing bases" marker floats 0.7 above the goal while the player sits on the goal
 		// without all bases. Otherwise it is parked at (100, 100), off the play area.
 		if(faltanBases)
 		{
-			var coordY = meta.transform.position.y+0.7f;
 			Vector3 v = faltan.transform.position;
-			v.y = coordY;
+			v.y = meta.transform.position.y+0.7f;
 			faltan.transform.position = v;
-			var coordX = meta.transform.position.x;
 			Vector3 v1 = faltan.transform.position;
-			v1.x = coordX;
+			v1.x = meta.transform.position.x;
 			faltan.transform.position = v1;
 		} else {
-			int coordY = 100;
 			Vector3 v = faltan.transform.position;
-			v.y = coordY;
+			v.y = 100;
 			faltan.transform.position = v;
-			int coordX = 100;
 			Vector3 v1 = faltan.transform.position;
-			v1.x = coordX;
+			v1.x = 100;
 			faltan.transform.position = v1;
 		}
 		
