@@ -421,7 +421,7 @@ public class movimiento_OK : MonoBehaviour {
 			// A control counts as held when the key is down or when one of the first two touches
 			// falls inside its rectangle. Pressing thrust during the prompt starts play and resets
 			// the zoom to 1.
-			if( Input.GetKey(KeyCode.UpArrow) ||  (Input.touchCount > 0 && (!(Input.GetTouch (0).position.y <= yArr) && !(Input.GetTouch (0).position.y >= yArr+AlArr) && !(Input.GetTouch (0).position.x <= xArr) && (Input.GetTouch (0).position.x < xArr+AnArr))) || (Input.touchCount>1 && !(Input.GetTouch (1).position.y <= yArr) && !(Input.GetTouch (1).position.y >= yArr+AlArr) && !(Input.GetTouch (1).position.x <= xArr) && !(Input.GetTouch (1).position.x >= xArr+AnArr)) ) {
+			if( Input.GetKey(KeyCode.UpArrow) ||  (Input.touchCount > 0 && (Input.GetTouch (0).position.y > yArr && Input.GetTouch (0).position.y < yArr+AlArr && Input.GetTouch (0).position.x > xArr && Input.GetTouch (0).position.x < xArr+AnArr)) || (Input.touchCount>1 && Input.GetTouch (1).position.y > yArr && Input.GetTouch (1).position.y < yArr+AlArr && Input.GetTouch (1).position.x > xArr && Input.GetTouch (1).position.x < xArr+AnArr) ) {
 				if(intro1)
 				{
 					intro1=false;
@@ -432,7 +432,7 @@ public class movimiento_OK : MonoBehaviour {
 				arriba = true;
 				empezado=true;
 			} else arriba = false;
-			if(Input.GetKey(KeyCode.RightArrow) || (Input.touchCount > 0 && (!(Input.GetTouch (0).position.y <= yDer) && !(Input.GetTouch (0).position.y >= yDer+AlDer) && !(Input.GetTouch (0).position.x <= xDer) && (Input.GetTouch (0).position.x < xDer+AnDer))) || (Input.touchCount>1 && !(Input.GetTouch (1).position.y <= yDer) && !(Input.GetTouch (1).position.y >= yDer+AlDer) && !(Input.GetTouch (1).position.x <= xDer) && !(Input.GetTouch (1).position.x >= xDer+AnDer)) ) {
+			if(Input.GetKey(KeyCode.RightArrow) || (Input.touchCount > 0 && (Input.GetTouch (0).position.y > yDer && Input.GetTouch (0).position.y < yDer+AlDer && Input.GetTouch (0).position.x > xDer && Input.GetTouch (0).position.x < xDer+AnDer)) || (Input.touchCount>1 && Input.GetTouch (1).position.y > yDer && Input.GetTouch (1).position.y < yDer+AlDer && Input.GetTouch (1).position.x > xDer && Input.GetTouch (1).position.x < xDer+AnDer) ) {
 				if(intro1)
 				{
 					intro1=false;
@@ -441,7 +441,7 @@ public class movimiento_OK : MonoBehaviour {
 				}
 				derecha = true;
 			} else derecha = false;
-			if(Input.GetKey(KeyCode.LeftArrow) || (Input.touchCount > 0 && (!(Input.GetTouch (0).position.y <= yIzq) && !(Input.GetTouch (0).position.y >= yIzq+AlIzq) && !(Input.GetTouch (0).position.x <= xIzq) && (Input.GetTouch (0).position.x < xIzq+AnIzq))) || (Input.touchCount>1 && !(Input.GetTouch (1).position.y <= yIzq) && !(Input.GetTouch (1).position.y >= yIzq+AlIzq) && !(Input.GetTouch (1).position.x <= xIzq) && !(Input.GetTouch (1).position.x >= xIzq+AnIzq)) ) {
+			if(Input.GetKey(KeyCode.LeftArrow) || (Input.touchCount > 0 && (Input.GetTouch (0).position.y > yIzq && Input.GetTouch (0).position.y < yIzq+AlIzq && Input.GetTouch (0).position.x > xIzq && Input.GetTouch (0).position.x < xIzq+AnIzq)) || (Input.touchCount>1 && Input.GetTouch (1).position.y > yIzq && Input.GetTouch (1).position.y < yIzq+AlIzq && Input.GetTouch (1).position.x > xIzq && Input.GetTouch (1).position.x < xIzq+AnIzq) ) {
 				if(intro1)
 				{
 					intro1=false;
@@ -450,21 +450,21 @@ public class movimiento_OK : MonoBehaviour {
 				}
 				izquierda = true;
 			} else izquierda = false;
-			if(Input.GetKey(KeyCode.Z) || (Input.touchCount > 0 && (!(Input.GetTouch (0).position.y <= yMen) && !(Input.GetTouch (0).position.y >= yMen+AlMen) && !(Input.GetTouch (0).position.x <= xMen) && (Input.GetTouch (0).position.x < xMen+AnMen))) || (Input.touchCount>1 && !(Input.GetTouch (1).position.y <= yMen) && !(Input.GetTouch (1).position.y >= yMen+AlMen) && !(Input.GetTouch (1).position.x <= xMen) && !(Input.GetTouch (1).position.x >= xMen+AnMen)) ) {
+			if(Input.GetKey(KeyCode.Z) || (Input.touchCount > 0 && (Input.GetTouch (0).position.y > yMen && Input.GetTouch (0).position.y < yMen+AlMen && Input.GetTouch (0).position.x > xMen && Input.GetTouch (0).position.x < xMen+AnMen)) || (Input.touchCount>1 && Input.GetTouch (1).position.y > yMen && Input.GetTouch (1).position.y < yMen+AlMen && Input.GetTouch (1).position.x > xMen && Input.GetTouch (1).position.x < xMen+AnMen) ) {
 				zMenos = true;
 				// Zoom moves 4 units per second. Each step is refused if it would pass the 1..11
 				// range for the orthographic size.
-				if(!(Camera.main.orthographicSize+4*Time.deltaTime>11))
+				if(Camera.main.orthographicSize+4*Time.deltaTime<=11)
 					Camera.main.orthographicSize=(Camera.main.orthographicSize+4*Time.deltaTime);
 			} else zMenos = false;
-			if(Input.GetKey(KeyCode.X) || (Input.touchCount > 0 && (!(Input.GetTouch (0).position.y <= yMas) && !(Input.GetTouch (0).position.y >= yMas+AlMas) && !(Input.GetTouch (0).position.x <= xMas) && (Input.GetTouch (0).position.x < xMas+AnMas))) || (Input.touchCount>1 && !(Input.GetTouch (1).position.y <= yMas) && !(Input.GetTouch (1).position.y >= yMas+AlMas) && !(Input.GetTouch (1).position.x <= xMas) && !(Input.GetTouch (1).position.x >= xMas+AnMas)) ) {
+			if(Input.GetKey(KeyCode.X) || (Input.touchCount > 0 && (Input.GetTouch (0).position.y > yMas && Input.GetTouch (0).position.y < yMas+AlMas && Input.GetTouch (0).position.x > xMas && Input.GetTouch (0).position.x < xMas+AnMas)) || (Input.touchCount>1 && Input.GetTouch (1).position.y > yMas && Input.GetTouch (1).position.y < yMas+AlMas && Input.GetTouch (1).position.x > xMas && Input.GetTouch (1).position.x < xMas+AnMas) ) {
 				zMas = true;
-				if(!(Camera.main.orthographicSize-4*Time.deltaTime<1))
+				if(Camera.main.orthographicSize-4*Time.deltaTime>=1)
 					Camera.main.orthographicSize=(Camera.main.orthographicSize-4*Time.deltaTime);
 			} else zMas = false;
 			// Holding pause re-pauses on every frame. Releasing it only clears the stored flag
 			// when not already paused.
-			if(Input.GetKey(KeyCode.P) || (Input.touchCount > 0 && (!(Input.GetTouch (0).position.y <= yPau) && !(Input.GetTouch (0).position.y >= yPau+AlPau) && !(Input.GetTouch (0).position.x <= xPau) && (Input.GetTouch (0).position.x < xPau+AnPau))) || (Input.touchCount>1 && !(Input.GetTouch (1).position.y <= yPau) && !(Input.GetTouch (1).position.y >= yPau+AlPau) && !(Input.GetTouch (1).position.x <= xPau) && !(Input.GetTouch (1).position.x >= xPau+AnPau)))  {
+			if(Input.GetKey(KeyCode.P) || (Input.touchCount > 0 && (Input.GetTouch (0).position.y > yPau && Input.GetTouch (0).position.y < yPau+AlPau && Input.GetTouch (0).position.x > xPau && Input.GetTouch (0).position.x < xPau+AnPau)) || (Input.touchCount>1 && Input.GetTouch (1).position.y > yPau && Input.GetTouch (1).position.y < yPau+AlPau && Input.GetTouch (1).position.x > xPau && Input.GetTouch (1).position.x < xPau+AnPau))  {
 				sonidoPropulsion.mute = true;
 				sonidoGasolina.mute = true;
 				pause=true;
@@ -754,9 +754,9 @@ public class movimiento_OK : MonoBehaviour {
 			// Resting on ground with fuel at or below 0.1 and no velocity above 0.1 on either axis
 			// ends the run as stranded. Negative velocities pass this check.
 			if(coll.gameObject.name == "rocas" || coll.gameObject.name == "barrita") {
-				if(!(gasolina>0.1f))
-				if (!(GetComponent<Rigidbody2D>().velocity.x>0.1f))
-				if (!(GetComponent<Rigidbody2D>().velocity.y>0.1f))
+				if(gasolina<=0.1f)
+				if (GetComponent<Rigidbody2D>().velocity.x<=0.1f)
+				if (GetComponent<Rigidbody2D>().velocity.y<=0.1f)
 				{
 					muerto = true;
 					txtEstado="NO FUEL";
@@ -1012,124 +1012,124 @@ public class movimiento_OK : MonoBehaviour {
 	public void ponEstrellas () {
 		if(Application.loadedLevelName=="m1p1")
 		{
-			if(!(tiempo>=e11)) calculaEstrellas(3);
-			else if(!(tiempo>=ee11)) calculaEstrellas(2);
-			else if(!(tiempo>=eee11)) calculaEstrellas(1);
+			if(tiempo<e11) calculaEstrellas(3);
+			else if(tiempo<ee11) calculaEstrellas(2);
+			else if(tiempo<eee11) calculaEstrellas(1);
 		}
 		else if(Application.loadedLevelName=="m1p2")
 		{
-			if(!(tiempo>=e12)) calculaEstrellas(3);
-			else if(!(tiempo>=ee12)) calculaEstrellas(2);
-			else if(!(tiempo>=eee12)) calculaEstrellas(1);
+			if(tiempo<e12) calculaEstrellas(3);
+			else if(tiempo<ee12) calculaEstrellas(2);
+			else if(tiempo<eee12) calculaEstrellas(1);
 		}
 		else if(Application.loadedLevelName=="m1p3")
 		{
-			if(!(tiempo>=e13)) calculaEstrellas(3);
-			else if(!(tiempo>=ee13)) calculaEstrellas(2);
-			else if(!(tiempo>=eee13)) calculaEstrellas(1);
+			if(tiempo<e13) calculaEstrellas(3);
+			else if(tiempo<ee13) calculaEstrellas(2);
+			else if(tiempo<eee13) calculaEstrellas(1);
 		}
 		else if(Application.loadedLevelName=="m1p4")
 		{
-			if(!(tiempo>=e14)) calculaEstrellas(3);
-			else if(!(tiempo>=ee14)) calculaEstrellas(2);
-			else if(!(tiempo>=eee14)) calculaEstrellas(1);
+			if(tiempo<e14) calculaEstrellas(3);
+			else if(tiempo<ee14) calculaEstrellas(2);
+			else if(tiempo<eee14) calculaEstrellas(1);
 		}
 		else if(Application.loadedLevelName=="m1p5")
 		{
-			if(!(tiempo>=e15)) calculaEstrellas(3);
-			else if(!(tiempo>=ee15)) calculaEstrellas(2);
-			else if(!(tiempo>=eee15)) calculaEstrellas(1);
+			if(tiempo<e15) calculaEstrellas(3);
+			else if(tiempo<ee15) calculaEstrellas(2);
+			else if(tiempo<eee15) calculaEstrellas(1);
 		}
 		else if(Application.loadedLevelName=="m1p6")
 		{
-			if(!(tiempo>=e16)) calculaEstrellas(3);
-			else if(!(tiempo>=ee16)) calculaEstrellas(2);
-			else if(!(tiempo>=eee16)) calculaEstrellas(1);
+			if(tiempo<e16) calculaEstrellas(3);
+			else if(tiempo<ee16) calculaEstrellas(2);
+			else if(tiempo<eee16) calculaEstrellas(1);
 		}
 		else if(Application.loadedLevelName=="m1p7")
 		{
-			if(!(tiempo>=e17)) calculaEstrellas(3);
-			else if(!(tiempo>=ee17)) calculaEstrellas(2);
-			else if(!(tiempo>=eee17)) calculaEstrellas(1);
+			if(tiempo<e17) calculaEstrellas(3);
+			else if(tiempo<ee17) calculaEstrellas(2);
+			else if(tiempo<eee17) calculaEstrellas(1);
 		}
 		else if(Application.loadedLevelName=="m1p8")
 		{
-			if(!(tiempo>=e18)) calculaEstrellas(3);
-			else if(!(tiempo>=ee18)) calculaEstrellas(2);
-			else if(!(tiempo>=eee18)) calculaEstrellas(1);
+			if(tiempo<e18) calculaEstrellas(3);
+			else if(tiempo<ee18) calculaEstrellas(2);
+			else if(tiempo<eee18) calculaEstrellas(1);
 		}
 		else if(Application.loadedLevelName=="m1p9")
 		{
-			if(!(tiempo>=e19)) calculaEstrellas(3);
-			else if(!(tiempo>=ee19)) calculaEstrellas(2);
-			else if(!(tiempo>=eee19)) calculaEstrellas(1);
+			if(tiempo<e19) calculaEstrellas(3);
+			else if(tiempo<ee19) calculaEstrellas(2);
+			else if(tiempo<eee19) calculaEstrellas(1);
 		}
 		else if(Application.loadedLevelName=="m1p10")
 		{
-			if(!(tiempo>=e110)) calculaEstrellas(3);
-			else if(!(tiempo>=ee110)) calculaEstrellas(2);
-			else if(!(tiempo>=eee110)) calculaEstrellas(1);
+			if(tiempo<e110) calculaEstrellas(3);
+			else if(tiempo<ee110) calculaEstrellas(2);
+			else if(tiempo<eee110) calculaEstrellas(1);
 		}
 		
 		else if(Application.loadedLevelName=="m2p1")
 		{
-			if(!(tiempo>=e21)) calculaEstrellas(3);
-			else if(!(tiempo>=ee21)) calculaEstrellas(2);
-			else if(!(tiempo>=eee21)) calculaEstrellas(1);
+			if(tiempo<e21) calculaEstrellas(3);
+			else if(tiempo<ee21) calculaEstrellas(2);
+			else if(tiempo<eee21) calculaEstrellas(1);
 		}
 		else if(Application.loadedLevelName=="m2p2")
 		{
-			if(!(tiempo>=e22)) calculaEstrellas(3);
-			else if(!(tiempo>=ee22)) calculaEstrellas(2);
-			else if(!(tiempo>=eee22)) calculaEstrellas(1);
+			if(tiempo<e22) calculaEstrellas(3);
+			else if(tiempo<ee22) calculaEstrellas(2);
+			else if(tiempo<eee22) calculaEstrellas(1);
 		}
 		else if(Application.loadedLevelName=="m2p3")
 		{
-			if(!(tiempo>=e23)) calculaEstrellas(3);
-			else if(!(tiempo>=ee23)) calculaEstrellas(2);
-			else if(!(tiempo>=eee23)) calculaEstrellas(1);
+			if(tiempo<e23) calculaEstrellas(3);
+			else if(tiempo<ee23) calculaEstrellas(2);
+			else if(tiempo<eee23) calculaEstrellas(1);
 		}
 		else if(Application.loadedLevelName=="m2p4")
 		{
-			if(!(tiempo>=e24)) calculaEstrellas(3);
-			else if(!(tiempo>=ee24)) calculaEstrellas(2);
-			else if(!(tiempo>=eee24)) calculaEstrellas(1);
+			if(tiempo<e24) calculaEstrellas(3);
+			else if(tiempo<ee24) calculaEstrellas(2);
+			else if(tiempo<eee24) calculaEstrellas(1);
 		}
 		else if(Application.loadedLevelName=="m2p5")
 		{
-			if(!(tiempo>=e25)) calculaEstrellas(3);
-			else if(!(tiempo>=ee25)) calculaEstrellas(2);
-			else if(!(tiempo>=eee25)) calculaEstrellas(1);
+			if(tiempo<e25) calculaEstrellas(3);
+			else if(tiempo<ee25) calculaEstrellas(2);
+			else if(tiempo<eee25) calculaEstrellas(1);
 		}
 		else if(Application.loadedLevelName=="m2p6")
 		{
-			if(!(tiempo>=e26)) calculaEstrellas(3);
-			else if(!(tiempo>=ee26)) calculaEstrellas(2);
-			else if(!(tiempo>=eee26)) calculaEstrellas(1);
+			if(tiempo<e26) calculaEstrellas(3);
+			else if(tiempo<ee26) calculaEstrellas(2);
+			else if(tiempo<eee26) calculaEstrellas(1);
 		}
 		else if(Application.loadedLevelName=="m2p7")
 		{
-			if(!(tiempo>=e27)) calculaEstrellas(3);
-			else if(!(tiempo>=ee27)) calculaEstrellas(2);
-			else if(!(tiempo>=eee27)) calculaEstrellas(1);
+			if(tiempo<e27) calculaEstrellas(3);
+			else if(tiempo<ee27) calculaEstrellas(2);
+			else if(tiempo<eee27) calculaEstrellas(1);
 		}
 		else if(Application.loadedLevelName=="m2p8")
 		{
-			if(!(tiempo>=e28)) calculaEstrellas(3);
-			else if(!(tiempo>=ee28)) calculaEstrellas(2);
-			else if(!(tiempo>=eee28)) calculaEstrellas(1);
+			if(tiempo<e28) calculaEstrellas(3);
+			else if(tiempo<ee28) calculaEstrellas(2);
+			else if(tiempo<eee28) calculaEstrellas(1);
 		}
 		else if(Application.loadedLevelName=="m2p9")
 		{
-			if(!(tiempo>=e29)) calculaEstrellas(3);
-			else if(!(tiempo>=ee29)) calculaEstrellas(2);
-			else if(!(tiempo>=eee29)) calculaEstrellas(1);
+			if(tiempo<e29) calculaEstrellas(3);
+			else if(tiempo<ee29) calculaEstrellas(2);
+			else if(tiempo<eee29) calculaEstrellas(1);
 		}
 		else if(Application.loadedLevelName=="m2p10")
 		{
-			if(!(tiempo>=e210)) calculaEstrellas(3);
-			else if(!(tiempo>=ee210)) calculaEstrellas(2);
-			else if(!(tiempo>=eee210)) calculaEstrellas(1);
+			if(tiempo<e210) calculaEstrellas(3);
+			else if(tiempo<ee210) calculaEstrellas(2);
+			else if(tiempo<eee210) calculaEstrellas(1);
 		}
 	}
 	
