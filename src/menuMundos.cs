@@ -1,7 +1,5 @@
 using UnityEngine;
-using System;
 
-[System.Serializable]
 public class menuMundos : MonoBehaviour
 {
 	public GUIStyle styleMejorSurvival;
@@ -39,7 +37,7 @@ public class menuMundos : MonoBehaviour
 	private float wCS;
 	private float hCS;
 
-	public virtual void Start()
+	public void Start()
 	{
 		// fontSize is an int and Screen.width an int, so the whole product is integer math.
 		// Multiplying before dividing keeps precision: 30 * 1920 / 1280 = 45 on a 1920-wide
@@ -81,13 +79,13 @@ public class menuMundos : MonoBehaviour
 		hCS = w1;
 	}
 
-	public virtual void Update()
+	public void Update()
 	{
 	}
 
-	public virtual void OnGUI()
+	public void OnGUI()
 	{
-		System.String texto;
+		string texto;
 
 		texto = "SELECT A LEVEL";
 		GUI.Box(new Rect(xt, yt, wt, ht), texto, styleTitulo);

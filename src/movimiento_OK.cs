@@ -1,10 +1,7 @@
 using UnityEngine;
 
-[System.Serializable]
-
 public class movimiento_OK : MonoBehaviour {
 		
-	[System.NonSerialized]
 	public static float distance;
 	
 	public GUIStyle stylePlay;
@@ -32,39 +29,26 @@ public class movimiento_OK : MonoBehaviour {
 	
 	private float tiempoMuerto;
 	private float tiempoAlpha;
-	[System.NonSerialized]
 	public static float txtGasolina;
-	[System.NonSerialized]
 	public static string txtEstado;
-	[System.NonSerialized]
 	public static float txtvX;
-	[System.NonSerialized]
 	public static float txtvY;
-	[System.NonSerialized]
 	public static float txtAltura;
-	[System.NonSerialized]
 	public static float txtAltitud;
-	[System.NonSerialized]
 	public static float txtLatitud;
-	[System.NonSerialized]
 	public static float txtTiempo;
-	[System.NonSerialized]
 	public static float txtDistancia;
 	private bool faltanBases;
 	private int todasLasBases;
 	
 	public float gasolina = 100;
-	[System.NonSerialized]
 	public static bool zMenos;
-	[System.NonSerialized]
 	public static bool zMas;
 	private bool arriba;
 	private bool derecha;
 	private bool izquierda;
 	private bool abajo;
-	[System.NonSerialized]
 	public static bool muerto;
-	[System.NonSerialized]
 	public static bool estaMuerto;
 	private GameObject meta;
 	private GameObject fuego;
@@ -72,18 +56,14 @@ public class movimiento_OK : MonoBehaviour {
 	private GameObject fuegoI;
 	private GameObject lFuel;
 	private GameObject nFuel;
-	[System.NonSerialized]
 	public static bool fin;
 	private GameObject explosion;
 	private bool primera = true;
 	private bool empezado;
 	private bool intro0;
 	private bool intro1;
-	[System.NonSerialized]
 	public static bool intro2;
-	[System.NonSerialized]
 	public static bool pause;
-	[System.NonSerialized]
 	public static bool paused;
 	
 	private GameObject faltan;

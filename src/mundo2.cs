@@ -1,7 +1,5 @@
-using System;
 using UnityEngine;
 
-[Serializable]
 public class mundo2 : MonoBehaviour
 {
     public GUIStyle styleTitulo;
@@ -126,7 +124,7 @@ public class mundo2 : MonoBehaviour
 
     private float h10;
 
-    public virtual void Start()
+    public void Start()
     {
         // Font sizes are authored for a 1280-pixel-wide screen and scaled in proportion to the
         // actual width. The product is taken before dividing so integer division truncates only
@@ -195,7 +193,7 @@ public class mundo2 : MonoBehaviour
     /// This runs every frame, so each achievement call repeats on every frame for as long as its
     /// condition holds. None of these calls is guarded by a flag of its own here.
     /// </summary>
-    public virtual void Update()
+    public void Update()
     {
         // The world achievement needs all ten levels stored with exactly the string "Pasado". A
         // missing key or any other text keeps it from firing.
@@ -265,7 +263,7 @@ public class mundo2 : MonoBehaviour
     /// OnGUI can run several times per frame, once per GUI event. Every PlayerPrefs read below is
     /// repeated on each of those passes, so the screen reflects saved data as soon as it changes.
     /// </summary>
-    public virtual void OnGUI()
+    public void OnGUI()
     {
         string title;
         if (Application.loadedLevelName == "menuMundo1")
@@ -1027,13 +1025,5 @@ public class mundo2 : MonoBehaviour
         GUI.Box(
             new Rect(this.x10, this.y10 + this.h10 + this.styleTiempos.fontSize * 3, this.w10, this.h10), string.Empty + PlayerPrefs.GetFloat("m2p10Tiempo"), this.styleTiempo
         );
-    }
-
-    public virtual void Main()
-    {
-    }
-
-    public mundo2()
-    {
     }
 }
