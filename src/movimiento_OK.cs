@@ -504,7 +504,7 @@ public class movimiento_OK : MonoBehaviour {
 				sonandoExplosion=true;
 			}
 			
-			this.tiempoMuerto+= Time.deltaTime;
+			tiempoMuerto+= Time.deltaTime;
 			// The explosion alpha is |1-|t-1||, where t is the time since the crash. It rises from
 			// 0 to 1 at t = 1 and falls back to 0 at t = 2.
 			Color c = explosion.GetComponent<Renderer>().material.color;

@@ -73,7 +73,7 @@ public class movimiento_Survival : MonoBehaviour {
 	public static bool intro2;
 	public static bool pause, paused;
 	
-	//PARA PASARLO AL JAVASCRIPT HUD Y MOSTRAR LOS VALORES
+	//PARA PASARLO AL HUD Y MOSTRAR LOS VALORES
 	static public int txtPuntos = 0;
 	static public float txtGasolina;
 	static public string txtEstado;

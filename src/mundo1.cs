@@ -32,20 +32,20 @@ public class mundo1 : MonoBehaviour
 	/// </summary>
 	public AudioSource sonidoClick;
 	//Variables Titulo
-	private float xt;
 	/// <summary>
 	/// Title rectangle, filled once in Start and read every OnGUI.
 	/// </summary>
+	private float xt;
 	private float yt;
 	private float wt;
 	private float ht;
 	
 	//Variables Numero1
-	private float x1;
 	/// <summary>
 	/// Each level keeps its own x/y/w/h, but all widths and heights equal w1, so the ten buttons
 	/// are the same square size.
 	/// </summary>
+	private float x1;
 	private float y1;
 	private float w1;
 	private float h1;

@@ -22,7 +22,7 @@ public class rocas : MonoBehaviour {
 			// Past the edge, velocidad is pointed back toward the centre for the following frames.
 			if (transform.position.x < -20 || transform.position.x > 20)
 			{
-					GetComponent<Rigidbody2D> ().velocity = new Vector2(0, 0);
+					GetComponent<Rigidbody2D> ().velocity = Vector2.zero;
 					velocidad = -Mathf.Sign(transform.position.x) * Mathf.Abs(velocidad);
 					GetComponent<Rigidbody2D> ().velocity = new Vector2 (velocidad, 0);
 			}
